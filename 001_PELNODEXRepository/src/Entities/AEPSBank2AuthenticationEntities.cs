@@ -1,0 +1,12 @@
+/*
+ * Authentication response: numeric response_code, a status flag, message and an errorcode string.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class AEPSBank2AuthenticationEntities
+{
+    public int response_code { get; set; }
+    public bool status { get; set; }
+    public string message { get; set; }
+    public string errorcode { get; set; }
+}

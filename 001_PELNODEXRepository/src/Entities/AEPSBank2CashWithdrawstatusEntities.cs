@@ -1,0 +1,16 @@
+/*
+ * Withdrawal status response. ackno, amount, bankrrn and txnstatus are ints, so non-numeric or
+ * out-of-range JSON values make Newtonsoft deserialization throw.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class AEPSBank2CashWithdrawstatusEntities
+{
+    public bool status {  get; set; }
+    public int txnstatus { get; set; }
+    public string message { get; set; }
+    public int ackno { get; set; }
+    public int amount {  get; set; }
+    public int bankrrn {  get; set; }
+    public int response_code {  get; set; }
+}

@@ -1,0 +1,176 @@
+using PELNODEX.Contract.Requests.AEPS;
+using PELNODEX.Repository.Entities;
+using PELNODEX.Repository.Interfaces;
+using Dapper;
+using Microsoft.Extensions.Configuration;
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading.Tasks;
+
+
+namespace PELNODEX.Repository.Repositories
+{
+    public class AEPSRepository : BaseRepository, IAEPSRepository
+    {
+        private readonly IDatabaseConnection _dbConnection;
+        private readonly string _insertAPILogSP;
+        private readonly string _apiLink;
+        private string _endPointName;
+        private string _endpoint;
+
+        public AEPSRepository(IConfiguration configuration, IDatabaseConnection databaseConnection)
+          : base(databaseConnection)
+        {
+            _dbConnection = databaseConnection;
+            _apiLink = configuration["ThirdPartyEndpoints:APILink"];
+            _insertAPILogSP = configuration["StoredProcedures:InsertAPILog"];
+        }
+
+
+        public async Task<AEPSBank2RegistrationEntities> GetAEPSBank2RegistrationAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/kyc/Twofactorkyc/registration";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2RegistrationEntities _aepsBank2RegistrationEntities = JsonConvert.DeserializeObject<AEPSBank2RegistrationEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2RegistrationEntities;
+        }
+
+        public async Task<AEPSBank2AuthenticationEntities> GetAEPSBank2AuthenticationAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/kyc/Twofactorkyc/authentication";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2AuthenticationEntities _aepsBank2AuthenticationEntities = JsonConvert.DeserializeObject<AEPSBank2AuthenticationEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2AuthenticationEntities;
+        }
+
+        public async Task<AEPSBank2EnquiryEntities> GetAEPSBank2EnquiryAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/balanceenquiry/index";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2EnquiryEntities _aepsBank2EnquiryEntities = JsonConvert.DeserializeObject<AEPSBank2EnquiryEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2EnquiryEntities;
+        }
+
+        public async Task<AEPSBank2WihdrawwithAuthencityEntities> GetAEPSBank2WihdrawwithAuthencityAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/authcashwithdraw/index";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2WihdrawwithAuthencityEntities _aepsBank2WihdrawwithAuthencityEntities = JsonConvert.DeserializeObject<AEPSBank2WihdrawwithAuthencityEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2WihdrawwithAuthencityEntities;
+        }
+
+        public async Task<AEPSBank2MinistatementEntities> GetAEPSBank2MinistatementAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/ministatement/index";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2MinistatementEntities _aepsBank2MinistatementEntities = JsonConvert.DeserializeObject<AEPSBank2MinistatementEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2MinistatementEntities;
+        }
+
+        public async Task<string> AEPSBank2BankList(int userId, int tenantId, CancellationToken cancellationToken)
+        {
+
+            _endPointName = "aeps/banklist/index";
+            _endpoint = _apiLink + _endPointName;
+            var payload = new
+            {
+
+            };
+
+            var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            var responseBody = await response.Content.ReadAsStringAsync();
+
+            var requestJson = System.Text.Json.JsonSerializer.Serialize(payload);
+
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestJson, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+
+            return responseBody;
+        }
+
+        public async Task<AEPSBank2CashWithdrawstatusEntities> GetAEPSBank2CashWithdrawstatusAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                body = body
+            };
+
+            _endPointName = "aeps/aepsquery/query";
+            _endpoint = _apiLink + _endPointName;
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2CashWithdrawstatusEntities _aepsBank2CashWithdrawstatusEntities = JsonConvert.DeserializeObject<AEPSBank2CashWithdrawstatusEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2CashWithdrawstatusEntities;
+        }
+
+        public async Task<AEPSBank2MerchantLocationUpdateEntities> GetAEPSBank2MerchantLocationUpdateAsync(AEPSBank2MerchantLocationUpdateRequest aepsBank2MerchantLocationUpdateRequest, CancellationToken cancellationToken)
+        {
+            var payload = new
+            {
+                merchantcode = aepsBank2MerchantLocationUpdateRequest.merchantcode,
+                mobile = aepsBank2MerchantLocationUpdateRequest.mobile,
+                lat = aepsBank2MerchantLocationUpdateRequest.lat,
+                longitude = aepsBank2MerchantLocationUpdateRequest.longitude,
+                pipe = aepsBank2MerchantLocationUpdateRequest.pipe,
+                accessmode = aepsBank2MerchantLocationUpdateRequest.accessmode
+
+            };
+
+            _endPointName = "onboard/onboard/update_location";
+            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string _responseBody = await _response.Content.ReadAsStringAsync();
+            AEPSBank2MerchantLocationUpdateEntities _aepsBank2MerchantLocationUpdateEntities = JsonConvert.DeserializeObject<AEPSBank2MerchantLocationUpdateEntities>(_responseBody);
+            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(aepsBank2MerchantLocationUpdateRequest.tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, aepsBank2MerchantLocationUpdateRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return _aepsBank2MerchantLocationUpdateEntities;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace PELNODEX.Repository.Repositories
+{
+    public class ThirdPartyLogRepository
+    {
+
+
+
+        public ThirdPartyLogRepository()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+/*
+ * Converts the HLR check record into its utilities response.
+ */
+using AutoMapper;
+using PELNODEX.Contract.Responses.Utilities;
+using PELNODEX.Repository.Entities;
+
+namespace PELNODEX.Middleware.Mappers
+{
+    public class MapHLRCheckResponse : Profile
+    {
+        public MapHLRCheckResponse()
+        {
+            CreateMap<HLRCheckEntities, HLRCheckResponse > ();
+            // Both namespaces define HLRInfo, so each side is fully qualified to pick the right
+            // type.
+            CreateMap<Repository.Entities.HLRInfo, Contract.Responses.Utilities.HLRInfo > ();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using AutoMapper;
+using PELNODEX.Contract.Requests.BusBooking;
+using PELNODEX.Contract.Responses.BusBooking;
+using PELNODEX.Repository.Entities;
+using PELNODEX.Repository.Interfaces;
+using PELNODEX.Repository.Repositories.BusBooking;
+using MediatR;
+using System;
+
+namespace PELNODEX.Handlers.Handlers.BusBooking
+{
+    public class CheckBookedTicketshandler:IRequestHandler<CheckBookedTicketsRequest,string>
+    {
+        private readonly IBusBookingRepository _busbookingRepository;
+        public CheckBookedTicketshandler(IBusBookingRepository busbookingRepository)
+        {
+            _busbookingRepository=busbookingRepository;
+        }
+
+       
+        public async Task<string> Handle(CheckBookedTicketsRequest request, CancellationToken cancellationToken)
+        {
+            var responsedata=await _busbookingRepository.CheckBookedTickets(request.userid,request.tenantid,request.ref_id,cancellationToken);
+
+            return responsedata;
+        }
+
+    }
+}

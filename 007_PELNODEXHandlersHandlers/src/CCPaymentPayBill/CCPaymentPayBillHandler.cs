@@ -1,0 +1,125 @@
+using AutoMapper;
+using PELNODEX.Contract.Requests.CreditCard;
+using PELNODEX.Contract.Responses.CreditCard;
+using PELNODEX.Repository.Interfaces;
+using PELNODEX.Shared;
+using PELNODEX.Shared.Configurations;
+using MediatR;
+using Microsoft.Extensions.Logging;
+using System;
+using System.Text.Json;
+using System.Threading.Tasks;
+
+namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
+{
+    public class CCPaymentPayBillHandler : IRequestHandler<CCPaymentPayBillRequest, CCPaymentPayBillResponse>
+    {
+        private readonly ICreditCardRepository _icreditCardRepository;
+        private readonly IMapper _mapper;
+        private readonly ITransactionRepository _txnRepository;
+        private readonly ILogger<CCPaymentPayBillHandler> _logger;
+
+        public CCPaymentPayBillHandler(ICreditCardRepository icreditCardRepository, IMapper mapper, ITransactionRepository transactionRepository, ILogger<CCPaymentPayBillHandler> logger)
+        {
+            _icreditCardRepository = icreditCardRepository;
+            _mapper = mapper;
+            _txnRepository = transactionRepository;
+            _logger = logger; ;
+        }
+
+        public async Task<CCPaymentPayBillResponse> Handle(CCPaymentPayBillRequest request, CancellationToken cancellationToken)
+        {
+
+            int apiLogId = 0;
+            int responseCode = 0;
+            string cCPayemntBill = string.Empty;
+            string status = string.Empty;
+            string ccPaymentStatus = string.Empty;
+
+            var serviceType = TransactionEnums.CCPAY;
+
+            string txnId = TxnIdGenerator.GenerateTxnId(request.userId, serviceType);
+            var requestBodyObj = new
+            {
+                request.userId,
+                request.tenantId,
+                request.name,
+                request.mobile,
+                request.card_number,
+                request.amount,
+                request.remarks,
+                request.network,
+                request.payee_name,
+                request.status
+            };
+
+            string requestBody = JsonSerializer.Serialize(requestBodyObj);
+
+            try
+            {
+                apiLogId = await _txnRepository.AddApiLogAsync(
+                   request.tenantId,
+                  serviceType.ToString(),
+                   requestBody,
+                    endpoint: "cc-payment/ccpayment/paybill",
+                    clientId: request.userId.ToString()
+                        );
+
+                request.status = "Initiated";
+
+                await _icreditCardRepository.InsertCreditCardPaymentAsync(request, TransactionEnums.CCPAY, apiLogId, txnId);
+
+                // 2️⃣ Update User Wallet (DEBIT)
+                await _txnRepository.UpdateUserWalletAsync(
+                   request.userId,
+                    Convert.ToDecimal(request.amount),
+                    "DEBIT",
+                    txnId,
+                    "Credit Card Payment Initiated",
+                    "Initiated",
+                    request.userId.ToString()
+                    );
+
+                await _txnRepository.SyncCompanyWalletAsync(
+                 Convert.ToDecimal(request.amount),
+                   "CREDIT",
+                   txnId,
+                   "CreditCardPayment",
+                   request.userId.ToString()
+               );
+
+                var entity = await _icreditCardRepository.GetCCPaymentPayBillAsync(request, txnId, cancellationToken);
+                CCPaymentPayBillResponse response = _mapper.Map<CCPaymentPayBillResponse>(entity);
+                responseCode = response.response_code;
+                status = response.status == true ? "Success" : "Failed";
+                ccPaymentStatus = response.response_code == 1 ? "CCPayemnt Success" : "CCPayemnt Failed";
+
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, response.ToString(), ccPaymentStatus, status, responseCode, request.userId.ToString());
+
+                await _icreditCardRepository.UpdateCreditCardPaymentAsync(txnId, status, ccPaymentStatus, response.ackno.ToString(), Convert.ToDecimal(request.amount), request.userId.ToString());
+
+                return response!;
+            }
+
+            catch (Exception ex)
+            {
+                _logger.LogError(ex, "InsurancePayment failed");
+
+                // Mark as FAILED
+                await _icreditCardRepository.UpdateCreditCardPaymentAsync(
+                       txnId,
+                       "FAILED",
+                       ex.Message,
+                       null,
+                       0,
+                       request.userId.ToString()
+                   );
+
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, "", ex.ToString(), "FAILED", responseCode, request.userId.ToString());
+
+                throw new Exception("An error occurred while processing the payment.", ex);
+            }
+
+        }
+    }
+}
