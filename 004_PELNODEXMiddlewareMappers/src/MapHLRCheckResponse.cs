@@ -12,9 +12,7 @@ namespace PELNODEX.Middleware.Mappers
         public MapHLRCheckResponse()
         {
             CreateMap<HLRCheckEntities, HLRCheckResponse > ();
-            // Both namespaces define HLRInfo, so each side is fully qualified to pick the right
-            // type.
-            CreateMap<Repository.Entities.HLRInfo, Contract.Responses.Utilities.HLRInfo > ();
+            CreateMap<HLRInfoEntity, HLRInfo > ();
         }
     }
 }

@@ -110,7 +110,7 @@ namespace PELNODEX.API.Controllers
             return Ok(result);
         }
         [HttpPost("GetCancelationData")]
-        public async Task<IActionResult> GetCancelationData([FromBody] CheckBookedTicketsRequest request)
+        public async Task<IActionResult> GetCancelationData([FromBody] GetCancelationDataRequest request)
         {
             if (request.ref_id == 0)
             {

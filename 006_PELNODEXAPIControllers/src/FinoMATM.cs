@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using PELNODEX.Contract.Requests.FinoMATM;
 using PELNODEX.Contract.Responses.FinoMATM;
 using System.Text.Json;
-using PELNODEX.Shared.Helpers;
 using System.Net.Http.Headers;
 
 namespace PELNODEX.API.Controllers

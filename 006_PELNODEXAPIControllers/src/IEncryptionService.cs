@@ -1,4 +1,3 @@
-using PELNODEX.Infra.Services.InterfaceServices;
 using Microsoft.AspNetCore.Http.HttpResults;
 using Microsoft.AspNetCore.Http;
 

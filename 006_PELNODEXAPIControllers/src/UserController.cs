@@ -1,11 +1,8 @@
-using PELNODEX.Contract.Requests.Admin;
 using PELNODEX.Contract.Requests.Common;
 using PELNODEX.Contract.Requests.User;
-using PELNODEX.Contract.Responses.Admin;
 using PELNODEX.Contract.Responses.BusBooking;
 using PELNODEX.Contract.Responses.User;
 using PELNODEX.Contract.Users.Commands;
-using PELNODEX.Shared.Response;
 using MediatR;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -119,6 +116,7 @@ namespace PELNODEX.API.Controllers
 
 
         [HttpGet("UserDetailsById/{userId}")]
+        [ActionName(nameof(GetUserDetailsByIdAsync))]
         public async Task<IActionResult> GetUserDetailsByIdAsync(int userId)
         {
             var response = await _mediator.Send(new GetUserDetailsByIdRequest()  { UserId = userId });
@@ -171,7 +169,7 @@ namespace PELNODEX.API.Controllers
         public async Task<IActionResult> CreateUser([FromBody] CreateUserCommand command)
         {
             int id = await _mediator.Send(command);
-            return CreatedAtAction(nameof(GetUserById), new { id });
+            return CreatedAtAction(nameof(GetUserDetailsByIdAsync), new { userId = id }, new { id });
         }
 
         [HttpPost("AddUpdateUser")]

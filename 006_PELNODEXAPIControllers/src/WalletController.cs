@@ -1,7 +1,5 @@
 using PELNODEX.Contract.Requests.Wallet;
 using PELNODEX.Contract.Responses.Wallet;
-using PELNODEX.Handlers.Wallet.Query;
-using PELNODEX.Middleware.Middleware;
 using PELNODEX.Shared;
 using MediatR;
 using Microsoft.AspNetCore.Mvc;

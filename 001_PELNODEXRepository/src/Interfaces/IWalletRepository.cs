@@ -17,6 +17,8 @@ namespace PELNODEX.Repository.Interfaces
         Task<WalletRefundVerifyOtpEntities> GetRefundVerifyOtpAsync(RefundVerifyOtpRequest request, CancellationToken cancellationToken);
         Task<AirtelCMSGenerateUrlEntities> GetAirtelCMSGenerateUrlAsync(AirtelCMSGenerateUrlRequest request, CancellationToken cancellationToken);
         Task<AirtelCMSTransactionEnquiryEntities> GetAirtelCMSTransactionEnquiryAsync(AirtelCMSTransactionEnquiryRequest request, CancellationToken cancellationToken);
+        Task<FinoCMSGenerateUrlEntities> GetFinoCMSGenerateUrlAsync(FinoCMSGenerateUrlRequest request, CancellationToken cancellationToken);
+        Task<FinoCMSStatusEnquiryEntities> GetFinoCMSStatusEnquiryAsync(FinoCMSStatusEnquiryRequest request, CancellationToken cancellationToken);
         Task<PaysprintBalanceResponse?> DebitBalance(int userId, int tenantId, CancellationToken cancellationToken);
         Task<string?> CreditBalance(int userId, int tenantId, string body, CancellationToken cancellationToken);
         Task<decimal> GetCompanyWalletBalanceAsync(CancellationToken cancellationToken);

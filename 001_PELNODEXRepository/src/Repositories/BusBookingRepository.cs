@@ -1,4 +1,3 @@
-using PELNODEX.Repository.Common;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
 using PELNODEX.Shared;
@@ -99,7 +98,7 @@ namespace PELNODEX.Repository.Repositories
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
             await ThirdParty.SaveLogAsync(tenantid, _endPointName, _apiLink, requestBody, responseBody, response, userid, cancellationToken, _dbConnection, _insertAPILogSP);
-            _txnType = TransactionEnums.BusTicketBooked;
+            _txnType = TransactionEnums.BUS_BOOKING;
             await ThirdParty.SaveTransactionLogAsync(userid, tenantid,_txnType ,ref_id.ToString(),_endPointName,apiName, _txnType.ToString(), 0, requestBody, responseBody, response, cancellationToken, _dbConnection, _insertAPILogSP, _saveTxnSP);
             return responseBody;
         }
@@ -188,7 +187,7 @@ namespace PELNODEX.Repository.Repositories
                 blockBusTicket.inventoryItemEntity.Add(i.ToString(), inventoryItemEntity);
             }
 
-            var Payload = JsonConvert.SerializeObject(blockBusTicket, Formatting.Indented);
+            var Payload = blockBusTicket;
             _endPointName = "bus/ticket/blockticket";
             string apiName = _apiLink + _endPointName;
 

@@ -84,7 +84,7 @@ namespace PELNODEX.Repository.Repositories
             await ThirdParty.SaveLogAsync(ccPaymentPayBillRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentPayBillRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
 
             // Call the save transaction method.
-            _txnType = TransactionEnums.CreditCardPayment;
+            _txnType = TransactionEnums.CREDIT_CARD_PAYMENT;
             await ThirdParty.SaveTransactionLogAsync(ccPaymentPayBillRequest.userId, ccPaymentPayBillRequest.tenantId, _txnType, refId, _endPointName!, APIName, _txnType.ToString(), 0, requestBody, responseBody, response, cancellationToken, _dbConnection, _insertAPILogSP, _saveTxnSP);
 
             return ccPaymentPayBillEntities;
@@ -117,7 +117,7 @@ namespace PELNODEX.Repository.Repositories
                 ackno = ccPaymentRefundOtpRequest.ackno,
                 refid = ccPaymentRefundOtpRequest.refid,
             };
-            _endPointName = "/cc-payment/ccpayment/resendotp";
+            _endPointName = "cc-payment/ccpayment/resendotp";
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var ccPaymentRefundOtpEntities = JsonConvert.DeserializeObject<CCPaymentRefundOtpEntities>(apiResponse);
@@ -140,7 +140,7 @@ namespace PELNODEX.Repository.Repositories
             _endPointName = "cc-payment/ccpayment/claimrefund";
             // Create the final URL by appending the _endPointName to _apiLink
             var APIName = _apiLink + _endPointName;
-            _txnType = TransactionEnums.CreditCardPayment;
+            _txnType = TransactionEnums.CREDIT_CARD_PAYMENT;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentClaimRefundEntities = JsonConvert.DeserializeObject<CCPaymentClaimRefundEntities>(responseBody);
@@ -178,7 +178,7 @@ namespace PELNODEX.Repository.Repositories
             _endPointName = "lead/generation/credit_card";
             // Create the final URL by appending the _endPointName to _apiLink
             var APIName = _apiLink + _endPointName;
-            _txnType = TransactionEnums.CreditCardLead;
+            _txnType = TransactionEnums.CREDIT_CARD_LEAD;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var tokenRequestEntities = JsonConvert.DeserializeObject<CCLeadGenerationEntities>(apiResponse);
@@ -212,7 +212,7 @@ namespace PELNODEX.Repository.Repositories
             _endPointName = "lead/generation/personal_loan";
             // Create the final URL by appending the _endPointName to _apiLink
             var APIName = _apiLink + _endPointName;
-            _txnType = TransactionEnums.PersonalLoanLead;
+            _txnType = TransactionEnums.PERSONAL_LOAN_LEAD;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var tokenRequestEntities = JsonConvert.DeserializeObject<PLLeadGenerationEntities>(apiResponse);

@@ -327,7 +327,7 @@ namespace PELNODEX.Repository.Repositories
                 referenceid = dmtClaimRefundRequest.referenceid,
                 otp = dmtClaimRefundRequest.otp
             };
-            _endPointName = "/dmt-v2/refund/refund";
+            _endPointName = "dmt-v2/refund/refund";
 
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
 

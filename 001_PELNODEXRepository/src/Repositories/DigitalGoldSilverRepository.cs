@@ -446,7 +446,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, sellGoldSilverSellQuotationRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            _txnType = TransactionEnums.SGSTransactionEnquiry;
+            _txnType = TransactionEnums.MMTC_GOLD;
             await ThirdParty.SaveTransactionLogAsync(sellGoldSilverSellQuotationRequest.userId, sellGoldSilverSellQuotationRequest.tenantId,
             _txnType, sellGoldSilverSellQuotationRequest.refId, _endPointName, APIName, sellGoldSilverSellQuotationRequest.customer_id,
             sellGoldSilverSellQuotationRequest.amount, requestBodyString, responseBody, httpResponse,

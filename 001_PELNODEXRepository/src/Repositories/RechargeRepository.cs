@@ -54,7 +54,7 @@ namespace PELNODEX.Repository.Repositories
             var body = JsonSerializer.Serialize(payload);
             return await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
         }
-        public async Task<string> StatusEnquiry(int tenantId,int userId, string referenceid,CancellationToken cancellationToken)
+        public async Task<string> StatusEnquiry(int userId,int tenantId, string referenceid,CancellationToken cancellationToken)
         {
             var payload = new
             {

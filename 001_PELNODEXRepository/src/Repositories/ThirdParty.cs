@@ -2,6 +2,7 @@ using PELNODEX.Contract.Requests.CallBack;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
 using PELNODEX.Shared;
+using PELNODEX.Shared.Configurations;
 using Dapper;
 using System;
 using System.Data;

@@ -112,8 +112,8 @@ namespace PELNODEX.Repository.Repositories
 
         public async Task<UserDTOEntity> GetUserByIdAsync(int UserId, CancellationToken cancellationToken)
         {
-
-            return null;
+            using var connection = _dbConnection.CreateConnection();
+            return await connection.QueryFirstOrDefaultAsync<UserDTOEntity>("sp_GetUserDetailsByID", new { userId = UserId }, commandType: CommandType.StoredProcedure);
         }
 
         public async Task<string> GetUserStatus(string useremailId, string password)

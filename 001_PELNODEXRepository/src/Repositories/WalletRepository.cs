@@ -14,15 +14,12 @@ using PELNODEX.Contract.Requests.Wallet;
 using PELNODEX.Contract.Responses.Common;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Shared.Models;
-using PELNODEX.Shared.Utils;
 using Dapper;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
-using PELNODEX.Contract.Requests.LoggedInUser;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 
 public class WalletRepository : BaseRepository, IWalletRepository
@@ -247,6 +244,48 @@ public class WalletRepository : BaseRepository, IWalletRepository
         var requestJson = JsonSerializer.Serialize(payload);
         await ThirdParty.SaveLogAsync(airtelCMSTransactionEnquiryRequest.TenantId, _endPointName, _apiLink, requestJson, responseBody, response, airtelCMSTransactionEnquiryRequest.UserId, cancellationToken, _dbConnection, _insertAPILogSP);
         return airtelCMSTransactionEnquiryEntities;
+    }
+
+    /// <summary>
+    /// This method is used to FinoCMS Generate Url
+    /// </summary>
+    public async Task<FinoCMSGenerateUrlEntities> GetFinoCMSGenerateUrlAsync(FinoCMSGenerateUrlRequest finoCMSGenerateUrlRequest, CancellationToken cancellationToken)
+    {
+        var payload = new
+        {
+            refid = finoCMSGenerateUrlRequest.refid,
+            latitude = finoCMSGenerateUrlRequest.latitude,
+            longitude = finoCMSGenerateUrlRequest.longitude
+        };
+        _endPointName = "finocms/V2/fino/index";
+
+        var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+        var responseBody = await response.Content.ReadAsStringAsync();
+        var finoCMSGenerateUrlEntities = JsonConvert.DeserializeObject<FinoCMSGenerateUrlEntities>(responseBody);
+
+        var requestJson = JsonSerializer.Serialize(payload);
+        await ThirdParty.SaveLogAsync(finoCMSGenerateUrlRequest.TenantId, _endPointName, _apiLink, requestJson, responseBody, response, finoCMSGenerateUrlRequest.UserId, cancellationToken, _dbConnection, _insertAPILogSP);
+        return finoCMSGenerateUrlEntities;
+    }
+
+    /// <summary>
+    /// This method is used to Fino CMS Status Enquiry
+    /// </summary>
+    public async Task<FinoCMSStatusEnquiryEntities> GetFinoCMSStatusEnquiryAsync(FinoCMSStatusEnquiryRequest finoCMSStatusEnquiryRequest, CancellationToken cancellationToken)
+    {
+        var payload = new
+        {
+            refid = finoCMSStatusEnquiryRequest.refid,
+        };
+        _endPointName = "finocms/fino/status";
+
+        var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+        var responseBody = await response.Content.ReadAsStringAsync();
+        var finoCMSStatusEnquiryEntities = JsonConvert.DeserializeObject<FinoCMSStatusEnquiryEntities>(responseBody);
+
+        var requestJson = JsonSerializer.Serialize(payload);
+        await ThirdParty.SaveLogAsync(finoCMSStatusEnquiryRequest.TenantId, _endPointName, _apiLink, requestJson, responseBody, response, finoCMSStatusEnquiryRequest.UserId, cancellationToken, _dbConnection, _insertAPILogSP);
+        return finoCMSStatusEnquiryEntities;
     }
 
     /// <summary>

@@ -5,8 +5,7 @@ using PELNODEX.Contract.Requests.AEPS;
 using PELNODEX.Contract.Responses.AEPS;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Repository.Repositories.Service;
-using PELNODEX.Repository.Repositories.ThirdParty;
+using static PELNODEX.Repository.Repositories.ThirdParty;
 using MediatR;
 using Newtonsoft.Json;
 

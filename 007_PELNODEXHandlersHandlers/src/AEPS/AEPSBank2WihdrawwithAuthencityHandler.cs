@@ -2,7 +2,7 @@ using AutoMapper;
 using PELNODEX.Contract.Requests.AEPS;
 using PELNODEX.Contract.Responses.AEPS;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Repository.Repositories.ThirdParty;
+using static PELNODEX.Repository.Repositories.ThirdParty;
 using MediatR;
 using Newtonsoft.Json;
 using System;

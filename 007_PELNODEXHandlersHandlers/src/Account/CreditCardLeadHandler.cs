@@ -40,7 +40,7 @@ namespace PELNODEX.Handlers.Handlers.Account
             string message = string.Empty;
             string response = string.Empty;
 
-            var _txnType = TransactionEnums.CCWithPhotoUpload;
+            var _txnType = TransactionEnums.CREDIT_CARD_CREATION;
 
             try
             {

@@ -46,10 +46,10 @@ namespace PELNODEX.Handlers.Handlers.Account
                 switch (request.type)
                 {
                     case "1":
-                        _txnType = TransactionEnums.IndusIndSavingPhotoUpload;
+                        _txnType = TransactionEnums.SAVING_ACCOUNT_INDUSIND;
                         break;
                     case "2":
-                        _txnType = TransactionEnums.IndusIndCurrentPhotoUpload;
+                        _txnType = TransactionEnums.CURRENT_ACCOUNT_INDUSIND;
                         break;
                     default:
                         throw new ArgumentException("Invalid Account Type");

@@ -44,7 +44,7 @@ namespace PELNODEX.Handlers.Handlers.Account
             try
             {
                 
-                var _txnType = TransactionEnums.RBLAccount;
+                var _txnType = TransactionEnums.SAVING_ACCOUNT_RBL;
 
                 //create merchent code
                 var merchantCode = TxnIdGenerator.GenerateTxnId(request.UserId, _txnType);

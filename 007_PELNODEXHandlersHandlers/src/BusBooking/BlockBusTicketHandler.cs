@@ -2,7 +2,6 @@ using AutoMapper;
 using PELNODEX.Contract.Requests.BusBooking;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Shared.Helpers;
 using MediatR;
 using System;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using PELNODEX.Contract.Requests.BusBooking;
 using PELNODEX.Contract.Responses.BusBooking;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Repository.Repositories.BusBooking;
 using MediatR;
 using System;
 

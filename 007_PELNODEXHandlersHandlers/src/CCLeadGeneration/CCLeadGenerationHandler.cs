@@ -44,7 +44,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
             string status = string.Empty;
             string ccLeadStatus = string.Empty;
 
-            var serviceType = TransactionEnums.CCLEAD;
+            var serviceType = TransactionEnums.CREDIT_CARD_LEAD;
             CCLeadGenerationResponse? response = null;
 
             string refid = TxnIdGenerator.GenerateTxnId(request.userId, serviceType);
@@ -77,11 +77,11 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
                   serviceType.ToString(),
                    JsonSerializer.Serialize(request),
                     endpoint: "lead/generation/credit_card",
-                    clientId: request.userId.ToString()
+                    createdBy: request.userId.ToString()
                         );
 
 
-               await _creditCardRepository.InsertCCLeadAsync(request, TransactionEnums.CCLEAD, apiLogId, status, refid);
+               await _creditCardRepository.InsertCCLeadAsync(request, TransactionEnums.CREDIT_CARD_LEAD, apiLogId, refid);
 
                 var CCLeadGeneration = await _creditCardRepository.CreditCardLeadGeneration(request, refid, cancellationToken);
                 cCLeadPayment = await CCLeadGeneration.Content.ReadAsStringAsync();   

@@ -44,7 +44,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
             string status = string.Empty;
             string ccLeadStatus = string.Empty;
 
-            var serviceType = TransactionEnums.PLLEAD;
+            var serviceType = TransactionEnums.PERSONAL_LOAN_LEAD;
             PLLeadGenerationResponse? response = null;
 
             string refid = TxnIdGenerator.GenerateTxnId(request.userId, serviceType);
@@ -77,11 +77,11 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
                   serviceType.ToString(),
                    JsonSerializer.Serialize(request),
                     endpoint: "lead/generation/personal_loan",
-                    clientId: request.userId.ToString()
+                    createdBy: request.userId.ToString()
                         );
 
 
-               await _creditCardRepository.InsertPLLeadAsync(request, TransactionEnums.PLLEAD, apiLogId, status, refid);
+               await _creditCardRepository.InsertPLLeadAsync(request, TransactionEnums.PERSONAL_LOAN_LEAD, apiLogId, refid);
 
                 var PLLeadGeneration = await _creditCardRepository.PersonalLoanLeadGeneration(request, refid, cancellationToken);
                 pLLeadPayment = await PLLeadGeneration.Content.ReadAsStringAsync();   

@@ -36,7 +36,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
             string status = string.Empty;
             string ccPaymentStatus = string.Empty;
 
-            var serviceType = TransactionEnums.CCPAY;
+            var serviceType = TransactionEnums.CREDIT_CARD_PAYMENT;
 
             string txnId = TxnIdGenerator.GenerateTxnId(request.userId, serviceType);
             var requestBodyObj = new
@@ -62,12 +62,12 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                   serviceType.ToString(),
                    requestBody,
                     endpoint: "cc-payment/ccpayment/paybill",
-                    clientId: request.userId.ToString()
+                    createdBy: request.userId.ToString()
                         );
 
                 request.status = "Initiated";
 
-                await _icreditCardRepository.InsertCreditCardPaymentAsync(request, TransactionEnums.CCPAY, apiLogId, txnId);
+                await _icreditCardRepository.InsertCreditCardPaymentAsync(request, TransactionEnums.CREDIT_CARD_PAYMENT, apiLogId, txnId);
 
                 // 2️⃣ Update User Wallet (DEBIT)
                 await _txnRepository.UpdateUserWalletAsync(

@@ -3,7 +3,7 @@ using PELNODEX.Contract.Requests.DMT;
 using PELNODEX.Contract.Responses.DMT;
 using PELNODEX.Repository.Interfaces;
 using MediatR;
-using PELNODEX.Repository.Repositories.ThirdParty;
+using static PELNODEX.Repository.Repositories.ThirdParty;
 using Newtonsoft.Json;
 
 namespace PELNODEX.Handlers.Handlers.DMT {

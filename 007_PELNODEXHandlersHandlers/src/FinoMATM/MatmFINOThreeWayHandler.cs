@@ -3,7 +3,7 @@ using PELNODEX.Contract.Common;
 using PELNODEX.Contract.Requests.FinoMATM;
 using PELNODEX.Contract.Responses.FinoMATM;
 using PELNODEX.Repository.Interfaces;
-using PELNODEX.Repository.Repositories.ThirdParty;
+using static PELNODEX.Repository.Repositories.ThirdParty;
 using MediatR;
 using Newtonsoft.Json;
 using System;

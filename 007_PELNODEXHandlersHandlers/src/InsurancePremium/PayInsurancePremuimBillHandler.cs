@@ -1,10 +1,8 @@
 using AutoMapper;
 using PELNODEX.Contract.Requests.InsurancePremium;
 using PELNODEX.Contract.Responses.InsurancePremiun;
-using PELNODEX.Contract.Responses.Login;
 using PELNODEX.Repository.Interfaces;
 using PELNODEX.Repository.Repositories;
-using PELNODEX.Repository.Repositories.ThirdParty;
 using PELNODEX.Shared;
 using PELNODEX.Shared.Configurations;
 using MediatR;
@@ -38,7 +36,7 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
             string status = string.Empty;
             string logMessage = string.Empty;
 
-            var _txnType = TransactionEnums.InsurancePayment;
+            var _txnType = TransactionEnums.INSURANCE_PAYMENT;
             PayInsuranceBillResponse insuranceResponseData = null;
             var txnId = TxnIdGenerator.GenerateTxnId(request.userId, _txnType);
             var requestPayload = new {

@@ -5,7 +5,6 @@ using PELNODEX.Repository.Interfaces;
 using MediatR;
 using System;
 using System.Threading.Tasks;
-using PELNODEX.Handlers.Mapping;
 
 namespace PELNODEX.Handlers.Handlers.User {
     public class GetUserDetailsByIdHandler : IRequestHandler<GetUserDetailsByIdRequest, GetUserDetailsByIdResponse> {

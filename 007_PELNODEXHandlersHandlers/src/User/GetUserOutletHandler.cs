@@ -1,7 +1,6 @@
 using AutoMapper;
 using PELNODEX.Contract.Requests.User;
 using PELNODEX.Contract.Responses.User;
-using PELNODEX.Handlers.Mapping;
 using PELNODEX.Repository.Entities;
 using PELNODEX.Repository.Interfaces;
 using PELNODEX.Shared;

@@ -1,7 +1,6 @@
 using AutoMapper;
 using PELNODEX.Contract.Requests.User;
 using PELNODEX.Contract.Responses.User;
-using PELNODEX.Handlers.Mapping;
 using PELNODEX.Repository.Interfaces;
 using PELNODEX.Shared;
 using MediatR;
@@ -20,7 +19,7 @@ namespace PELNODEX.Handlers.Handlers.User {
             GetUserProfileRequest request,
             CancellationToken cancellationToken) {
 
-            var entity = await _repository.GetUserProfileAsync(request.UserId, request.TenantId, cancellationToken);
+            var entity = await _repository.GetUserProfileAsync(request.TenantId, request.UserId, cancellationToken);
             return _mapper.Map<UserProfileResponse>(entity);
         }
     }

@@ -43,8 +43,8 @@ namespace PELNODEX.Handlers.Handlers.Utilities
             // Map string type to enum
             TransactionEnums _txnType = request.type.ToLower() switch
             {
-                "mobile" => TransactionEnums.Mobile_Recharge,
-                "dth" => TransactionEnums.DTH_Recharge,
+                "mobile" => TransactionEnums.MOBILE_RECHARGE,
+                "dth" => TransactionEnums.DTH_RECHARGE,
                 _ => throw new ArgumentException("Invalid recharge type")
             };
             //Generate unique transaction

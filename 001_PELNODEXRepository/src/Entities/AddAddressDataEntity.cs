@@ -1,0 +1,9 @@
+/* A customer's listed billing and delivery addresses. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class AddAddressDataEntity
+{
+    public string? customer_id { get; set; }
+    public List<BillAddressEntity>? billing_address { get; set; }
+    public List<DelAddressEntity>? delivery_address { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Gold/silver buy quotation answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class BuyGoldSilverGetQuotationEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public GetQuotationDataEntity? data { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Gold/silver buy OTP answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class BuyGoldSilverSendOTPEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public SendOTPDataEntity? data { get; set; }
+}

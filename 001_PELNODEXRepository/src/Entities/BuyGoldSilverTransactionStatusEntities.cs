@@ -1,0 +1,10 @@
+/* Gold/silver transaction status answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class BuyGoldSilverTransactionStatusEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public TransactionStatusDataEntity? data { get; set; }
+}

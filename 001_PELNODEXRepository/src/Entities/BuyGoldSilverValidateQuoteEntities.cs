@@ -1,0 +1,9 @@
+/* Gold/silver quote validation answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class BuyGoldSilverValidateQuoteEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+}

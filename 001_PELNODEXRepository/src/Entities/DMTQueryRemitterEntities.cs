@@ -1,0 +1,10 @@
+/* Remitter lookup answer; data carries the remitter. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class DMTQueryRemitterEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public DMTDataEntity? data { get; set; }
+}

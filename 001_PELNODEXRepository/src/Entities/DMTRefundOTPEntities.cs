@@ -1,0 +1,10 @@
+/* Refund OTP answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class DMTRefundOTPEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public string? ackno { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Beneficiary registration answer; data carries the beneficiary. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class DMTRegisterBeneficiaryEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public RegisterBeneficiaryEntity? data { get; set; }
+}

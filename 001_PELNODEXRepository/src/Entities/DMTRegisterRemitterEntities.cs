@@ -1,0 +1,10 @@
+/* Remitter registration answer; data carries the registered remitter. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class DMTRegisterRemitterEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public RegisterDataEntity? data { get; set; }
+}

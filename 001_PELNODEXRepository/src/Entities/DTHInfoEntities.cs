@@ -1,0 +1,9 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class DTHInfoEntities
+    {
+        public bool Status { get; set; }
+        public int ResponseCode { get; set; }
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+/* Delivery address of a gold/silver customer profile. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class DeliveryAddressEntity
+{
+    public string? id { get; set; }
+    public string? line1 { get; set; }
+    public string? line2 { get; set; }
+    public string? city { get; set; }
+    public string? state { get; set; }
+    public string? statecode { get; set; }
+    public string? zip { get; set; }
+    public string? country { get; set; }
+    public string? mobile { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class DistributorEntities
+    {
+        public int UserID { get; set; }
+        public string DistributorName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELNODEX.Repository.Entities;
+
+public class FundTransEntity
+{
+    public string? referenceid { get; set; }
+    public string? merchant_code { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities;
+
+public class GenURLEntity
+{
+    public string? merchant_code { get; set; }
+    public string? refid { get; set; }
+    public string? redirect_url { get; set; }
+}

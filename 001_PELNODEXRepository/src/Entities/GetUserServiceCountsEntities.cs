@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class GetUserServiceCountsEntities
+    {
+        public string ServiceName { get; set; }
+        public int ServiceCount { get; set; }
+    }
+}

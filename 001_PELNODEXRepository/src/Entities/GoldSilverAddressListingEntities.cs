@@ -1,0 +1,10 @@
+/* Gold/silver address listing answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class GoldSilverAddressListingEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public AddAddressDataEntity? data { get; set; }
+}

@@ -1,0 +1,9 @@
+/* AEPS web onboarding URL answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class OnboardingWebEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+}

@@ -1,0 +1,9 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class OperatorData
+    {
+        public int id { get; set; }
+        public string name { get; set; }
+        public string category { get; set; }
+    }
+}

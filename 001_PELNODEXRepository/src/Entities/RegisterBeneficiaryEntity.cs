@@ -1,0 +1,11 @@
+/* Beneficiary data of a beneficiary registration. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class RegisterBeneficiaryEntity
+{
+    public string? mobile { get; set; }
+    public string? benename { get; set; }
+    public int bankid { get; set; }
+    public string? accno { get; set; }
+    public string? ifsccode { get; set; }
+}

@@ -1,0 +1,9 @@
+/* Data of a gold/silver sell execution answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class SellExecuteDataEntity
+{
+    public string? refid { get; set; }
+    public string? customer_id { get; set; }
+    public string? quote_id { get; set; }
+}

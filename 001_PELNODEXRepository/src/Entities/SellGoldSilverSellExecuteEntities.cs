@@ -1,0 +1,10 @@
+/* Gold/silver sell execution answer. Read from the provider's JSON. */
+namespace PELNODEX.Repository.Entities;
+
+public class SellGoldSilverSellExecuteEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public SellExecuteDataEntity? data { get; set; }
+}

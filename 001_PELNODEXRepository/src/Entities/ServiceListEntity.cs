@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class ServiceListEntity
+    {
+        public int ServiceID { get; set; }
+        public string ServiceName { get; set; }
+    }
+}

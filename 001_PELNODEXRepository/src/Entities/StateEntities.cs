@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class StateEntities
+    {
+        public int StateID { get; set; }
+        public string StateName { get; set; }
+    }
+}

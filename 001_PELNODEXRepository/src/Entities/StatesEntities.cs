@@ -1,0 +1,7 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class StatesEntities
+    {
+        public List<StatesEntity> stateEntity { get; set; }
+    }
+}

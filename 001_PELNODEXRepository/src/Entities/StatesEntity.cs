@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class StatesEntity
+    {
+        public int StateID { get; set; }
+        public string StateName { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELNODEX.Repository.Entities
+{
+    public class StatusDataEntity
+    {
+        public string? refid { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNODEX.Repository.Entities;
+
+public class StatusEnqEntity
+{
+    public string? refid { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Repository.Entities;
+
+public class WalletAgentRegistrationEntities
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+}

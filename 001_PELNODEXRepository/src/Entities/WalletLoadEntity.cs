@@ -1,0 +1,7 @@
+namespace PELNODEX.Repository.Entities;
+
+public class WalletLoadEntity
+{
+    public string? refid { get; set; }
+    public string? merchant_code { get; set; }
+}

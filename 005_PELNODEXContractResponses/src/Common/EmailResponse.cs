@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Common
+{
+    public class EmailResponse
+    {
+        public bool IsSuccess { get; set; }
+        public string Message { get; set; }
+    }
+}

@@ -1,9 +1,0 @@
-namespace PELNODEX.Contract.Responses.CreditCard
-{
-    public class DGSCustomerBalanceGetResponse
-    {
-        public int Response_code { get; set; }
-        public bool Status { get; set; }
-        public string Message { get; set; }
-    }
-}

@@ -1,0 +1,12 @@
+/* AEPS bank 2 request: Data holds the PID XML; the handler encrypts the whole request into the body sent to the provider. */
+using MediatR;
+using PELNODEX.Contract.Responses.AEPS;
+
+namespace PELNODEX.Contract.Requests.AEPS;
+
+public class AEPSBank2AuthenticationRequest : IRequest<AEPSBank2AuthenticationResponse>
+{
+    public string Data { get; set; }
+    public int tenantId { get; set; }
+    public int userId { get; set; }
+}

@@ -1,0 +1,12 @@
+using MediatR;
+using PELNODEX.Contract.Responses.Account;
+
+namespace PELNODEX.Contract.Requests.Accounts
+{
+    public class IndusIndAccountRequest : IRequest<AccLeadResponse>
+    {
+        public int UserId { get; set; }
+        public int TenantId { get; set; }
+        public string type { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using MediatR;
+using PELNODEX.Contract.Responses.Account;
+
+namespace PELNODEX.Contract.Requests.Accounts
+{
+    public class RBLAccountRequest : IRequest<AccLeadResponse>
+    {
+        public int UserId { get; set; }
+        public int TenantId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using MediatR;
+using PELNODEX.Contract.Responses.BusBooking;
+
+namespace PELNODEX.Contract.Requests.BusBooking
+{
+    public class GetStatesRequest : IRequest<GetStatesResponse>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using PELNODEX.Contract.Responses.Common;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.CallBack
+{
+    public class RechargeCallbackRequest : IRequest<ApiResponse>
+    {
+        public string Event { get; set; }
+        public RechargeParam Param { get; set; }
+    }
+}

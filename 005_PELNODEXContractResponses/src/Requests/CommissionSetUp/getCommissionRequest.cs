@@ -1,0 +1,11 @@
+using PELNODEX.Contract.Responses.Commission;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.CommissionSetUp
+{
+    public class getCommissionRequest : IRequest<CommissionResponse>
+    {
+        public string ServiceCode { get; set; }
+        public int Role { get; set; }
+    }
+}

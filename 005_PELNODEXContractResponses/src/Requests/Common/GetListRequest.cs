@@ -1,0 +1,10 @@
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.Common
+{
+    public class GetListRequest : IRequest<IEnumerable<string>>
+    {
+        public int TenantId { get; set; }
+        public int UserId { get; set; }
+    }
+}

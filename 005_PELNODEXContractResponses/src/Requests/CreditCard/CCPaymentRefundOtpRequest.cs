@@ -1,0 +1,13 @@
+using MediatR;
+using PELNODEX.Contract.Responses.CreditCard;
+
+namespace PELNODEX.Contract.Requests.CreditCard
+{
+    public class CCPaymentRefundOtpRequest : IRequest<CCPaymentRefundOtpResponse>
+    {
+        public int userId { get; set; }
+        public int tenantId { get; set; }
+        public string ackno { get; set; }
+        public string refid { get; set; }
+    }
+}

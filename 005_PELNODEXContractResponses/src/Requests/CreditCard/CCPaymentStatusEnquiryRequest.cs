@@ -1,0 +1,12 @@
+using MediatR;
+using PELNODEX.Contract.Responses.CreditCard;
+
+namespace PELNODEX.Contract.Requests.CreditCard
+{
+    public class CCPaymentStatusEnquiryRequest : IRequest<CCPaymentStatusEnquiryResponse>
+    {
+        public int userId { get; set; }
+        public int tenantId { get; set; }
+        public string refid { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+/* DMT request sent to the provider by DMTRepository; answered with a DMTClaimRefundResponse. */
+using MediatR;
+using PELNODEX.Contract.Responses.DMT;
+
+namespace PELNODEX.Contract.Requests.DMT;
+
+public class DMTClaimRefundRequest : IRequest<DMTClaimRefundResponse>
+{
+    public string ackno { get; set; }
+    public string referenceid { get; set; }
+    public string otp { get; set; }
+    public int tenantId { get; set; }
+    public int userId { get; set; }
+}

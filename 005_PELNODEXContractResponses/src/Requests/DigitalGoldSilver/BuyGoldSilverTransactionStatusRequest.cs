@@ -1,0 +1,12 @@
+/* Gold/silver transaction status; sent to the provider by DigitalGoldSilverRepository. */
+using MediatR;
+using PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
+
+public class BuyGoldSilverTransactionStatusRequest : IRequest<BuyGoldSilverTransactionStatusResponse>
+{
+    public string refid { get; set; }
+    public int tenantId { get; set; }
+    public int userId { get; set; }
+}

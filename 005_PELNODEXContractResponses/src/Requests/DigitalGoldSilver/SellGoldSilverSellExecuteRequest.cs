@@ -1,0 +1,17 @@
+/* Gold/silver sell execution; sent to the provider by DigitalGoldSilverRepository. */
+using MediatR;
+using PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
+
+public class SellGoldSilverSellExecuteRequest : IRequest<SellGoldSilverSellExecuteResponse>
+{
+    public string refid { get; set; }
+    public string billing_address_id { get; set; }
+    public string customer_id { get; set; }
+    public string quote_id { get; set; }
+    public string stateresp { get; set; }
+    public string otp { get; set; }
+    public int tenantId { get; set; }
+    public int userId { get; set; }
+}

@@ -1,0 +1,12 @@
+/* Insurance premium payment status by referenceid; sent to the provider by InsurancePremiumRepository. */
+using MediatR;
+using PELNODEX.Contract.Responses.InsurancePremiun;
+
+namespace PELNODEX.Contract.Requests.InsurancePremium;
+
+public class GetInsurancePremiumStatusRequest : IRequest<GetInsurancePremiumStatusResponse>
+{
+    public string referenceid { get; set; }
+    public int tenantId { get; set; }
+    public int userId { get; set; }
+}

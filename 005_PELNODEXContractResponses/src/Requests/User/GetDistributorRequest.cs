@@ -1,0 +1,9 @@
+using PELNODEX.Contract.Responses.User;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.User
+{
+    public class GetDistributorRequest : IRequest<IEnumerable<GetDistributorResponse>>
+    {
+    }
+}

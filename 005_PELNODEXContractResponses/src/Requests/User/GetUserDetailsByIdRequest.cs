@@ -1,0 +1,10 @@
+using PELNODEX.Contract.Responses.User;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.User
+{
+    public class GetUserDetailsByIdRequest : IRequest<GetUserDetailsByIdResponse>
+    {
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using PELNODEX.Contract.Responses.User;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.User
+{
+    public class GetUserListRequest : IRequest<IEnumerable<GetUserDetailResponse>>
+    {
+        public int TenantId { get; set; }
+    }
+}

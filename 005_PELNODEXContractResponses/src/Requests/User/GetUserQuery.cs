@@ -1,0 +1,9 @@
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.User
+{
+    public class GetUserQuery : IRequest<UserDto>
+    {
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using PELNODEX.Contract.Responses.User;
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.User
+{
+    public class GetUserServiceCountsRequest : IRequest<IEnumerable<GetUserServiceCountsResponse>>
+    {
+        public int UserId { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using MediatR;
+
+namespace PELNODEX.Contract.Requests.Wallet;
+
+public class CreditBalanceRequest : IRequest<string>
+{
+    public int userId { get; set; }
+    public int tenantId { get; set; }
+    public string body { get; set; }
+}

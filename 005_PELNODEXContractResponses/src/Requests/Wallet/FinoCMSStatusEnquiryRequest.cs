@@ -1,0 +1,11 @@
+using MediatR;
+using PELNODEX.Contract.Responses.Wallet;
+
+namespace PELNODEX.Contract.Requests.Wallet;
+
+public class FinoCMSStatusEnquiryRequest : IRequest<FinoCMSStatusEnquiryResponse>
+{
+    public int TenantId { get; set; }
+    public int UserId { get; set; }
+    public string refid { get; set; }
+}

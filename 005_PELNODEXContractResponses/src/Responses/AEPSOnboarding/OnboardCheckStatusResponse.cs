@@ -1,0 +1,9 @@
+/* AEPS onboarding status answer. Mapped from OnboardCheckStatusEntities. */
+namespace PELNODEX.Contract.Responses.AEPSOnboarding;
+
+public class OnboardCheckStatusResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+}

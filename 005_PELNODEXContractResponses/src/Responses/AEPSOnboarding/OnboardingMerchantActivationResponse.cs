@@ -1,0 +1,9 @@
+/* AEPS merchant activation answer. Mapped from OnboardingMerchantActivationEntities. */
+namespace PELNODEX.Contract.Responses.AEPSOnboarding;
+
+public class OnboardingMerchantActivationResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+}

@@ -1,0 +1,9 @@
+/* AEPS web onboarding URL answer. Mapped from OnboardingWebEntities. */
+namespace PELNODEX.Contract.Responses.AEPSOnboarding;
+
+public class OnboardingWebResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.Account
+{
+    public class AccLeadDataResponse
+    {
+        public string request_id { get; set; }
+        public string link { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PELNODEX.Contract.Responses.Account
+{
+    public class AccLeadResponse
+    {
+        public bool status { get; set; }
+        public string message { get; set; }
+        public AccLeadDataResponse data { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELNODEX.Contract.Responses.BusBooking
+{
+    public class DataResponse
+    {
+        public List<CityResponse> cities { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.BusBooking
+{
+    public class DistrictResponse
+    {
+        public int DistrictID { get; set; }
+        public string DistrictName { get; set; }
+    }
+}

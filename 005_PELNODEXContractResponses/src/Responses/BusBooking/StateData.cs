@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.BusBooking
+{
+    public class StateData
+    {
+        public int StateID { get; set; }
+        public string StateName { get; set; }
+    }
+}

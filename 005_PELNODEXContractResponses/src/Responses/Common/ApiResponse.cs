@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.Common
+{
+    public class ApiResponse
+    {
+        public bool Status { get; set; }
+        public string Message { get; set; }
+    }
+}

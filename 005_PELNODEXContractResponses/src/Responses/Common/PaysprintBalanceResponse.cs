@@ -1,0 +1,7 @@
+namespace PELNODEX.Contract.Responses.Common;
+
+public class PaysprintBalanceResponse
+{
+    public bool Status { get; set; }
+    public string CdWallet { get; set; }
+}

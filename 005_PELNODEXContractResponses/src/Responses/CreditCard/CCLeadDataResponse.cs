@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.CreditCard
+{
+    public class CCLeadDataResponse
+    {
+        public int transactionid { get; set; }
+        public string refid { get; set; }
+    }
+}

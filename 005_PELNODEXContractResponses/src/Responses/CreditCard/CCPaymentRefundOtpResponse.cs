@@ -1,0 +1,9 @@
+namespace PELNODEX.Contract.Responses.CreditCard
+{
+    public class CCPaymentRefundOtpResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
+}

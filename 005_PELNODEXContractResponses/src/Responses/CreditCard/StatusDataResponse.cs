@@ -1,0 +1,7 @@
+namespace PELNODEX.Contract.Responses.CreditCard
+{
+    public class StatusDataResponse
+    {
+        public string refid { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+/* Refund claim answer. Mapped from DMTClaimRefundEntities. */
+namespace PELNODEX.Contract.Responses.DMT;
+
+public class DMTClaimRefundResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public string ackno { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Beneficiary-by-id fetch answer; data carries the beneficiary. Mapped from DMTFetchBeneficiarybybeneidEntities. */
+namespace PELNODEX.Contract.Responses.DMT;
+
+public class DMTFetchBeneficiarybybeneidResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public DatumResponse data { get; set; }
+}

@@ -1,0 +1,11 @@
+/* Money transfer answer. Mapped from DMTTransactionEntities. */
+namespace PELNODEX.Contract.Responses.DMT;
+
+public class DMTTransactionResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public string ackno { get; set; }
+    public string referenceid { get; set; }
+}

@@ -1,0 +1,9 @@
+/* Transaction OTP answer. Mapped from DMTTransactionsendotpEntities. */
+namespace PELNODEX.Contract.Responses.DMT;
+
+public class DMTTransactionsendotpResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+}

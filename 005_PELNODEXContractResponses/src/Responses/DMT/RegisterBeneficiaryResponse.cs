@@ -1,0 +1,11 @@
+/* Beneficiary data of a beneficiary registration. Mapped from RegisterBeneficiaryEntity. */
+namespace PELNODEX.Contract.Responses.DMT;
+
+public class RegisterBeneficiaryResponse
+{
+    public string mobile { get; set; }
+    public string benename { get; set; }
+    public int bankid { get; set; }
+    public string accno { get; set; }
+    public string ifsccode { get; set; }
+}

@@ -1,0 +1,11 @@
+/* A customer's listed billing and delivery addresses. Mapped from AddAddressDataEntity. */
+using System.Collections.Generic;
+
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class AddAddressDataResponse
+{
+    public string customer_id { get; set; }
+    public List<BillAddressResponse> billing_address { get; set; }
+    public List<DelAddressResponse> delivery_address { get; set; }
+}

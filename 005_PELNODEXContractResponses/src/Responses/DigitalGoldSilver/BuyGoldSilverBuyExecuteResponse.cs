@@ -1,0 +1,10 @@
+/* Gold/silver buy execution answer. Mapped from BuyGoldSilverBuyExecuteEntities. */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class BuyGoldSilverBuyExecuteResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public BuyExecuteDataResponse data { get; set; }
+}

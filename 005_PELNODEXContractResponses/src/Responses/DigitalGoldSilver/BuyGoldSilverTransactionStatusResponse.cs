@@ -1,0 +1,10 @@
+/* Gold/silver transaction status answer. Mapped from BuyGoldSilverTransactionStatusEntities. */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class BuyGoldSilverTransactionStatusResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public TransactionStatusDataResponse data { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Gold/silver customer profile update answer. Mapped from DGSCustomerUpdateProfileEntities. */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class DGSCustomerUpdateProfileResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public UpdateDataResponse data { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Gold/silver address addition answer. Mapped from GoldSilverAddAddressEntities. */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class GoldSilverAddAddressResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public AddAddressResponse data { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Gold/silver address listing answer. Mapped from GoldSilverAddressListingEntities. */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
+
+public class GoldSilverAddressListingResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public AddAddressDataResponse data { get; set; }
+}

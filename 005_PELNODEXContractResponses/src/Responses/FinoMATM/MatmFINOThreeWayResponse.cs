@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.FinoMATM;
+
+public class MatmFINOThreeWayResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+}

@@ -1,0 +1,10 @@
+/* Insurance premium payment status answer. Mapped from InsurancePremiumStatusEntities. */
+namespace PELNODEX.Contract.Responses.InsurancePremiun;
+
+public class GetInsurancePremiumStatusResponse
+{
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string message { get; set; }
+    public Data data { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class AddUserInfoResponse
+    {
+        public string Message { get; set; }
+        public int UserID { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class GetDistributorResponse
+    {
+        public int UserID { get; set; }
+        public string DistributorName { get; set; }
+    }
+}

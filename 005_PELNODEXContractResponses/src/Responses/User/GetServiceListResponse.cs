@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class GetServiceListResponse
+    {
+        public int ServiceID { get; set; }
+        public string ServiceName { get; set; }
+    }
+}

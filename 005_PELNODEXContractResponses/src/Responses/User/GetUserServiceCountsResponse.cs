@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class GetUserServiceCountsResponse
+    {
+        public string ServiceName { get; set; }
+        public int ServiceCount { get; set; }
+    }
+}

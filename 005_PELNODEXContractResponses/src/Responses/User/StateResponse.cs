@@ -1,0 +1,8 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class StateResponse
+    {
+        public int StateID { get; set; }
+        public string StateName { get; set; }
+    }
+}

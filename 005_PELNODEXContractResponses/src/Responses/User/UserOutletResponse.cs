@@ -1,0 +1,10 @@
+namespace PELNODEX.Contract.Responses.User
+{
+    public class UserOutletResponse
+    {
+        public int OutletID { get; set; }
+        public string OutletName { get; set; }
+        public string OutletAddress { get; set; }
+        public string OutletPincode { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace PELNODEX.Contract.Responses.Utilities
+{
+    public class HLRInfo
+    {
+        public string Operator { get; set; }
+
+        public int OperatorID { get; set; }
+
+        public string Circle { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELNODEX.Contract.Responses.Wallet;
+
+public class FundTransResponse
+{
+    public string referenceid { get; set; }
+    public string merchant_code { get; set; }
+}

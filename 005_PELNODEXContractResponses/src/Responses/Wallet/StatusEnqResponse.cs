@@ -1,0 +1,6 @@
+namespace PELNODEX.Contract.Responses.Wallet;
+
+public class StatusEnqResponse
+{
+    public string refid { get; set; }
+}

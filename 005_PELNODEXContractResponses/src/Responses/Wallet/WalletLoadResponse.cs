@@ -1,0 +1,7 @@
+namespace PELNODEX.Contract.Responses.Wallet;
+
+public class WalletLoadResponse
+{
+    public string refid { get; set; }
+    public string merchant_code { get; set; }
+}

@@ -1,0 +1,34 @@
+using MediatR;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using MySqlConnector;
+
+namespace PELNODEX.Tests
+{
+    /// <summary>
+    /// The real Program, configured by the stand-in settings that run-tests.sh exports.
+    /// </summary>
+    public class ApiFactory : WebApplicationFactory<Program>
+    {
+        public async Task<TResponse> Send<TResponse>(IRequest<TResponse> request)
+        {
+            using var scope = Services.CreateScope();
+            return await scope.ServiceProvider.GetRequiredService<IMediator>().Send(request);
+        }
+
+        public static async Task<object> Scalar(string sql, object parameters = null)
+        {
+            await using var connection = new MySqlConnection(Environment.GetEnvironmentVariable("ConnectionStrings__StandIn"));
+            await connection.OpenAsync();
+            await using var command = new MySqlCommand(sql, connection);
+            foreach (var property in parameters?.GetType().GetProperties() ?? [])
+            {
+                command.Parameters.AddWithValue("@" + property.Name, property.GetValue(parameters));
+            }
+            return await command.ExecuteScalarAsync();
+        }
+    }
+
+    [CollectionDefinition("api")]
+    public class ApiCollection : ICollectionFixture<ApiFactory> { }
+}
