@@ -66,6 +66,8 @@ export ConnectionStrings__StandIn="Server=127.0.0.1;Port=$DB_PORT;User ID=root;D
 export ThirdPartyEndpoints__APILink="http://127.0.0.1:$PROVIDER_PORT/"
 export SMTP__Host=127.0.0.1
 export SMTP__Port=$SMTP_PORT
+export SMTP__SenderEmail=noreply@pelnodex.test
+export SMTP__Password=stand-in
 export SSL_CERT_FILE="$smtp/trusted.pem"
 export PELNODEX_MAIL_DIR="$smtp/mail"
 ENV

@@ -1,0 +1,42 @@
+using System.Net;
+using System.Net.Http.Json;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.Configuration;
+
+namespace PELNODEX.Tests
+{
+    [Collection("api")]
+    public class CommonTests(ApiFactory api)
+    {
+        private static object Appointment(string name, string email) => new
+        {
+            PatientName = name, PatientEmail = email, PatientPhone = "9800000001", PatientLocation = "Pune",
+            AppointmentDate = "2027-01-05", AppointmentTime = "10:30", CustomMessage = "First visit"
+        };
+
+        [Fact]
+        public async Task SendEmail_mails_the_practice_and_the_patient()
+        {
+            var name = "Patient " + Guid.NewGuid().ToString("N")[..8];
+            var response = await api.CreateClient().PostAsJsonAsync("/api/Common/sendEmail", Appointment(name, "patient@example.org"));
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            var mails = Directory.GetFiles(Environment.GetEnvironmentVariable("PELNODEX_MAIL_DIR"))
+                .Select(File.ReadAllText).Where(m => m.Contains(name)).ToList();
+            Assert.Equal(2, mails.Count);
+            Assert.Contains(mails, m => m.StartsWith("X-Envelope-To: appointments@sunleafhealth.example"));
+            Assert.Contains(mails, m => m.StartsWith("X-Envelope-To: patient@example.org"));
+        }
+
+        [Fact]
+        public async Task SendEmail_answers_500_when_the_mail_server_refuses()
+        {
+            using var refused = api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
+                c.AddInMemoryCollection(new Dictionary<string, string> { ["SMTP:Port"] = "1" })));
+
+            var response = await refused.CreateClient().PostAsJsonAsync("/api/Common/sendEmail", Appointment("Refused", "patient@example.org"));
+
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+        }
+    }
+}
