@@ -114,7 +114,7 @@ proc: BEGIN
       SELECT 'User not found' AS Message, 0 AS UserID;
       LEAVE proc;
     END IF;
-    UPDATE Users u SET u.TenantID = IFNULL(TenantID, u.TenantID), u.FirstName = IFNULL(FirstName, u.FirstName),
+    UPDATE Users u SET u.TenantID = IF(IFNULL(TenantID, 0) = 0, u.TenantID, TenantID), u.FirstName = IFNULL(FirstName, u.FirstName),
       u.LastName = IFNULL(LastName, u.LastName), u.FatherName = IFNULL(FatherName, u.FatherName), u.Gender = IFNULL(Gender, u.Gender),
       u.DateOfBirth = IFNULL(DateOfBirth, u.DateOfBirth), u.Email = IFNULL(Email, u.Email), u.PhoneNumber = IFNULL(PhoneNumber, u.PhoneNumber),
       u.CityID = IF(IFNULL(CityID, 0) = 0, u.CityID, CityID), u.AddressLine1 = IFNULL(AddressLine1, u.AddressLine1),
