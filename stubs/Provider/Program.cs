@@ -3,6 +3,7 @@
 //   - GET /                 readiness probe.
 //   - POST /<any path>      needs the Token (a JWT: three dot-separated parts) and Authorisedkey
 //                           headers, else 401 {"status": false, ...}. A body that is not JSON gets 400.
+//                           A path with an empty segment ("//", as a leading "/" after the base link gives) gets 404.
 //   - The answer is { "status": true, "response_code": 1, "message": "Success: <path>",
 //     "ackno": "<string>", "refid": "<string>", <every non-null payload field>, <path extras>,
 //     "data": { <every non-null payload field>, <path extras> } }.
@@ -29,6 +30,9 @@ app.MapPost("/{**path}", async (HttpContext http, string? path) =>
     var key = http.Request.Headers["Authorisedkey"].ToString();
     if (string.IsNullOrWhiteSpace(token) || string.IsNullOrWhiteSpace(key) || token.Split('.').Length != 3)
         return Results.Json(Refusal("Token (a JWT) and Authorisedkey headers are required"), statusCode: 401);
+
+    if (http.Request.Path.Value!.Contains("//"))
+        return Results.Json(Refusal("No such path"), statusCode: 404);
 
     using var reader = new StreamReader(http.Request.Body, Encoding.UTF8);
     var raw = await reader.ReadToEndAsync();
