@@ -9,8 +9,6 @@ namespace PELNODEX.Tests
     {
         private const string Pid = "<PidData><Resp errCode=\"0\" fCount=\"1\" fType=\"2\" /><Data type=\"X\">BASE64PID</Data></PidData>";
 
-        private static async Task<long> LastLogId() => Convert.ToInt64(await ApiFactory.Scalar("SELECT IFNULL(MAX(LogID), 0) FROM APILogs"));
-
         /// <summary>The Request of the one API log row written since <paramref name="after"/> for the path, user and tenant.</summary>
         private static async Task<string> Logged(long after, string endpoint, int userId, int tenantId)
         {
@@ -23,7 +21,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task BankList_returns_the_provider_banks()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2BankListRequest { userId = 2, tenantId = 1 });
 
@@ -34,7 +32,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task Registration_sends_the_whole_request_encrypted()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2RegistrationRequest { Data = Pid, userId = 2, tenantId = 1 });
 
@@ -48,7 +46,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task Authentication_answers_for_the_fingerprint()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2AuthenticationRequest { Data = Pid, userId = 2, tenantId = 1 });
 
@@ -60,7 +58,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task Enquiry_returns_the_balance()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2EnquiryRequest { Data = Pid, userId = 2, tenantId = 1 });
 
@@ -73,7 +71,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task WithdrawWithAuthenticity_returns_the_withdrawal()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2WihdrawwithAuthencityRequest { Data = Pid, userId = 2, tenantId = 1 });
 
@@ -85,7 +83,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task Ministatement_returns_the_statement_rows()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2MinistatementRequest { Data = Pid, userId = 2, tenantId = 1 });
 
@@ -97,7 +95,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task CashWithdrawStatus_returns_the_status_numbers()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2CashWithdrawstatusRequest { userId = 2, tenantId = 1 });
 
@@ -109,7 +107,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task MerchantLocationUpdate_sends_the_merchant_location()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new AEPSBank2MerchantLocationUpdateRequest
                 { merchantcode = "MLOC3301", mobile = "9800000003", lat = "19.0760", longitude = "72.8777", pipe = "bank2", accessmode = "SITE", userId = 2, tenantId = 1 });
@@ -127,7 +125,7 @@ namespace PELNODEX.Tests
         public async Task Fingerprint_handlers_refuse_data_that_is_not_PidData(string job)
         {
             const string data = "<Fingerprint>BASE64PID</Fingerprint>";
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
             Func<Task> send = job switch
             {
                 "Registration" => () => api.Send(new AEPSBank2RegistrationRequest { Data = data, userId = 2, tenantId = 1 }),
@@ -140,13 +138,13 @@ namespace PELNODEX.Tests
             var error = await Assert.ThrowsAsync<Exception>(send);
 
             Assert.Equal("Error processing fingerprint XML", error.Message);
-            Assert.Equal(before, await LastLogId()); // the provider was never called
+            Assert.Equal(before, await ApiFactory.LastLogId()); // the provider was never called
         }
 
         [Fact]
         public async Task OnboardingWeb_asks_for_the_merchant_onboarding_url()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new OnboardingWebRequest
                 { merchantcode = "MWEB3302", mobile = "9800000004", is_new = "1", email = "shop@example.org", firm = "Rao Stores", callback = "https://example.org/cb", userId = 2, tenantId = 1 });
@@ -158,7 +156,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task OnboardCheckStatus_asks_for_the_merchant_status()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new OnboardCheckStatusRequest { merchantcode = "MCHK3303", mobile = "9800000005", pipe = "bank2", userId = 2, tenantId = 1 });
 
@@ -169,7 +167,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task MerchantActivation_sends_the_merchant_with_the_pid_data_encrypted()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new OnboardingMerchantActivationRequest
                 { merchantcode = "MACT3304", aadhaar = "999941057058", piddata = Pid, dob = "1990-01-01", is_casa = "0", userId = 2, tenantId = 1 });

@@ -27,6 +27,11 @@ namespace PELNODEX.Tests
             }
             return await command.ExecuteScalarAsync();
         }
+
+        public static async Task<decimal> Wallet(int userId) =>
+            Convert.ToDecimal(await Scalar("SELECT Balance FROM UserWallets WHERE UserID = @userId", new { userId }));
+
+        public static async Task<long> LastLogId() => Convert.ToInt64(await Scalar("SELECT IFNULL(MAX(LogID), 0) FROM APILogs"));
     }
 
     [CollectionDefinition("api")]

@@ -66,17 +66,15 @@ namespace PELNODEX.Tests
             network = "VISA", otp = "123456", payee_name = "Asha Rao"
         };
 
-        private static Task<object> Balance() => ApiFactory.Scalar("SELECT Balance FROM UserWallets WHERE UserID = 1");
-
         [Fact]
         public async Task CCPaymentPayBill_debits_the_wallet_and_stores_the_payment()
         {
             var card = Fresh("41111111");
-            var before = (decimal)await Balance();
+            var before = await ApiFactory.Wallet(1);
 
             var answer = await Post("CCPaymentPayBill", Bill(card, 123.45m));
 
-            Assert.Equal(before - 123.45m, (decimal)await Balance());
+            Assert.Equal(before - 123.45m, await ApiFactory.Wallet(1));
             var txnId = (string)await ApiFactory.Scalar("SELECT ReferenceId FROM CCPaymentTransaction WHERE CardNumber = @card", new { card });
             Assert.Equal(answer.GetProperty("ackno").GetString(),
                 await ApiFactory.Scalar("SELECT Ackno FROM CCPaymentTransaction WHERE ReferenceId = @txnId AND Status = 'Success'", new { txnId }));

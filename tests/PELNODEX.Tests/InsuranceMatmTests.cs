@@ -23,9 +23,6 @@ namespace PELNODEX.Tests
             }
         };
 
-        private static async Task<decimal> Wallet(int userId) =>
-            Convert.ToDecimal(await ApiFactory.Scalar("SELECT Balance FROM UserWallets WHERE UserID = @userId", new { userId }));
-
         private static async Task<decimal> Company() =>
             Convert.ToDecimal(await ApiFactory.Scalar("SELECT IFNULL(SUM(Amount), 0) FROM CompanyWalletTransaction"));
 
@@ -58,7 +55,7 @@ namespace PELNODEX.Tests
         public async Task PayInsurancePremiumBill_stores_the_payment_debits_the_wallet_and_pays_the_role_commission(int userId, double commission)
         {
             var canumber = FreshCa();
-            var (before, companyBefore) = (await Wallet(userId), await Company());
+            var (before, companyBefore) = (await ApiFactory.Wallet(userId), await Company());
 
             var response = await api.CreateClient().PostAsJsonAsync("/api/InsurancePremium/PayInsurancePremiumBill", Bill(canumber, userId, 1234.50m));
 
@@ -70,7 +67,7 @@ namespace PELNODEX.Tests
             Assert.Equal(1234.50m, await Row("PaidAmount", canumber));
             Assert.Equal(userId, await Row("UserID", canumber));
             Assert.Equal((decimal)commission, await Commission(canumber));
-            Assert.Equal(-1234.50m + (decimal)commission, await Wallet(userId) - before);
+            Assert.Equal(-1234.50m + (decimal)commission, await ApiFactory.Wallet(userId) - before);
             Assert.Equal(1234.50m, await Company() - companyBefore);
         }
 
@@ -78,7 +75,7 @@ namespace PELNODEX.Tests
         public async Task PayInsurancePremiumBill_marks_the_payment_failed_when_the_provider_is_unreachable()
         {
             var canumber = FreshCa();
-            var before = await Wallet(1);
+            var before = await ApiFactory.Wallet(1);
             using var unreachable = Unreachable(api);
 
             var response = await unreachable.CreateClient().PostAsJsonAsync("/api/InsurancePremium/PayInsurancePremiumBill", Bill(canumber, 1, 300m));
@@ -87,7 +84,7 @@ namespace PELNODEX.Tests
             Assert.Equal("FAILED", await Row("Status", canumber));
             Assert.Equal(0m, await Row("PaidAmount", canumber));
             Assert.Equal(0m, await Commission(canumber));
-            Assert.Equal(-300m, await Wallet(1) - before); // debited before the provider call (kept as the code does it)
+            Assert.Equal(-300m, await ApiFactory.Wallet(1) - before); // debited before the provider call (kept as the code does it)
         }
 
         [Fact]

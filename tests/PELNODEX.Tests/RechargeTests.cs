@@ -11,11 +11,6 @@ namespace PELNODEX.Tests
     {
         private static long FreshNumber() => 7_000_000_000L + Random.Shared.NextInt64(999_999_999);
 
-        private static async Task<decimal> Wallet(int userId) =>
-            Convert.ToDecimal(await ApiFactory.Scalar("SELECT Balance FROM UserWallets WHERE UserID = @userId", new { userId }));
-
-        private static async Task<long> LastLogId() => Convert.ToInt64(await ApiFactory.Scalar("SELECT IFNULL(MAX(LogID), 0) FROM APILogs"));
-
         private static async Task<long> LogsSince(long after, string endpoint, int userId, int tenantId) => Convert.ToInt64(await ApiFactory.Scalar(
             "SELECT COUNT(*) FROM APILogs WHERE LogID > @after AND Endpoint = @endpoint AND CreatedBy = @userId AND TenantID = @tenantId",
             new { after, endpoint, userId, tenantId }));
@@ -34,7 +29,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task OperatorList_reaches_the_provider_through_RechargeRepository()
         {
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new OperatorListRequest { userId = 2, tenantId = 1 });
 
@@ -63,7 +58,7 @@ namespace PELNODEX.Tests
         public async Task DoRecharge_returns_the_provider_refid_and_debits_the_wallet()
         {
             var canumber = FreshNumber();
-            var before = await Wallet(1);
+            var before = await ApiFactory.Wallet(1);
 
             var result = await api.Send(new DoRechargeRequest { userId = 1, tenantId = 1, type = "mobile", operatorId = 2, canumber = canumber, amount = 100 });
 
@@ -73,7 +68,7 @@ namespace PELNODEX.Tests
                 "SELECT CaNumber FROM RechargeTransaction WHERE ReferenceId = @refid AND Status = 'Success'", new { result.refid }));
             Assert.Equal(100m, Convert.ToDecimal(await ApiFactory.Scalar(
                 "SELECT Amount FROM WalletLedger WHERE TxnID = @refid AND TxnType = 'DEBIT'", new { result.refid })));
-            Assert.Equal(before - 100m + 2m, await Wallet(1)); // Retailer's 2% MOBILE_RECHARGE commission credited back
+            Assert.Equal(before - 100m + 2m, await ApiFactory.Wallet(1)); // Retailer's 2% MOBILE_RECHARGE commission credited back
         }
 
         [Theory]
@@ -82,13 +77,13 @@ namespace PELNODEX.Tests
         [InlineData(4, "mobile", 7, 0)]     // Admin: no commission set up
         public async Task DoRecharge_records_the_type_and_pays_the_role_commission(int userId, string type, int txnType, decimal percent)
         {
-            var before = await Wallet(userId);
+            var before = await ApiFactory.Wallet(userId);
 
             var result = await api.Send(new DoRechargeRequest { userId = userId, tenantId = 1, type = type, operatorId = 11, canumber = FreshNumber(), amount = 200 });
 
             Assert.Equal(txnType, Convert.ToInt32(await ApiFactory.Scalar(
                 "SELECT TransactionType FROM RechargeTransaction WHERE ReferenceId = @refid", new { result.refid })));
-            Assert.Equal(before - 200m + 2m * percent, await Wallet(userId));
+            Assert.Equal(before - 200m + 2m * percent, await ApiFactory.Wallet(userId));
         }
 
         [Fact]
@@ -120,7 +115,7 @@ namespace PELNODEX.Tests
         public async Task StatusEnquiry_echoes_the_reference_and_logs_user_and_tenant_in_their_places()
         {
             var referenceid = "RCHT3" + Guid.NewGuid().ToString("N")[..8];
-            var before = await LastLogId();
+            var before = await ApiFactory.LastLogId();
 
             var result = await api.Send(new StatusRequest { userId = 3, tenantId = 1, referenceid = referenceid });
 
