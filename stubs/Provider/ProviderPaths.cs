@@ -91,7 +91,7 @@ namespace PELNODEX.Stubs.Provider
             ["aeps/banklist/index"] = a => a.Data["banklist"] = new JsonArray(
                 new[] { ("607094", "State Bank of India"), ("608001", "Bank of Baroda"), ("607161", "Union Bank of India") }
                     .Select(b => (JsonNode)new JsonObject { ["iinno"] = b.Item1, ["bankName"] = b.Item2 }).ToArray()),
-            ["onboard/onboardnew/getonboardurl"] = a => a.Data["redirecturl"] = $"{a.BaseUrl}/onboard/{a.P("merchantcode")}",
+            ["onboard/onboardnew/getonboardurl"] = a => a.Root["redirecturl"] = $"{a.BaseUrl}/onboard/{a.P("merchantcode")}",
 
             // Account opening leads (read with System.Text.Json: request_id and link are strings)
             ["lead/creditcard/get_utm"] = AccountLead,

@@ -150,6 +150,7 @@ namespace PELNODEX.Tests
                 { merchantcode = "MWEB3302", mobile = "9800000004", is_new = "1", email = "shop@example.org", firm = "Rao Stores", callback = "https://example.org/cb", userId = 2, tenantId = 1 });
 
             Assert.True(result.status);
+            Assert.EndsWith("/onboard/MWEB3302", result.redirecturl);
             Assert.Contains("\"merchantcode\":\"MWEB3302\"", await Logged(before, "onboard/onboardnew/getonboardurl", 2, 1));
         }
 

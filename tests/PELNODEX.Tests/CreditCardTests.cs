@@ -80,6 +80,8 @@ namespace PELNODEX.Tests
                 await ApiFactory.Scalar("SELECT Ackno FROM CCPaymentTransaction WHERE ReferenceId = @txnId AND Status = 'Success'", new { txnId }));
             Assert.Equal(123.45m, await ApiFactory.Scalar("SELECT SUM(Amount) FROM CompanyWalletTransaction WHERE ReferenceId = @txnId", new { txnId }));
             Assert.Equal(1L, await ApiFactory.Scalar("SELECT COUNT(*) FROM Transactions WHERE ReferenceID = @txnId AND TransactionType = 5", new { txnId }));
+            Assert.Contains(answer.GetProperty("ackno").GetString(), (string)await ApiFactory.Scalar(
+                "SELECT l.ThirdPartyResponse FROM APILogs l JOIN CCPaymentTransaction c ON c.APILogID = l.LogID WHERE c.ReferenceId = @txnId", new { txnId }));
         }
 
         [Fact]

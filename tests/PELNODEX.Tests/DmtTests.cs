@@ -65,6 +65,7 @@ namespace PELNODEX.Tests
             var data = answer.GetProperty("data");
             Assert.Equal(accno, data.GetProperty("accno").GetString());
             Assert.Equal("Ravi Kumar", data.GetProperty("benename").GetString());
+            Assert.False(string.IsNullOrEmpty(data.GetProperty("bene_id").GetString()));
         }
 
         [Fact]
@@ -118,7 +119,9 @@ namespace PELNODEX.Tests
         public async Task DMTTransactionsendotp_sends_the_transfer()
         {
             var reference = Fresh("OT");
-            await Post("DMTTransactionsendotp", Transfer(reference));
+            var answer = await Post("DMTTransactionsendotp", Transfer(reference));
+
+            Assert.StartsWith("ST", answer.GetProperty("stateresp").GetString());
 
             await AssertLogged("dmt-v2/transact/transact/send_otp", reference);
         }

@@ -6,4 +6,5 @@ public class DMTTransactionsendotpEntities
     public bool status { get; set; }
     public int response_code { get; set; }
     public string? message { get; set; }
+    public string? stateresp { get; set; }
 }

@@ -8,4 +8,5 @@ public class RegisterBeneficiaryEntity
     public int bankid { get; set; }
     public string? accno { get; set; }
     public string? ifsccode { get; set; }
+    public string? bene_id { get; set; }
 }

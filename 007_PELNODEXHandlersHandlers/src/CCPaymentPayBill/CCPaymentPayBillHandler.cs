@@ -94,7 +94,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                 status = response.status == true ? "Success" : "Failed";
                 ccPaymentStatus = response.response_code == 1 ? "CCPayemnt Success" : "CCPayemnt Failed";
 
-                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, response.ToString(), ccPaymentStatus, status, responseCode, request.userId.ToString());
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, JsonSerializer.Serialize(response), ccPaymentStatus, status, responseCode, request.userId.ToString());
 
                 await _icreditCardRepository.UpdateCreditCardPaymentAsync(txnId, status, ccPaymentStatus, response.ackno.ToString(), Convert.ToDecimal(request.amount), request.userId.ToString());
 

@@ -6,4 +6,5 @@ public class OnboardingWebResponse
     public bool status { get; set; }
     public int response_code { get; set; }
     public string message { get; set; }
+    public string redirecturl { get; set; }
 }
