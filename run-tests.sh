@@ -5,5 +5,5 @@ cd "$(dirname "$0")"
 trap 'for p in .work/*.pid; do [ -f "$p" ] && kill "$(cat "$p")" 2>/dev/null; done; true' EXIT
 bash stubs/start-stand-ins.sh
 . .work/stand-ins.env
-dotnet build PELNODEX.sln -nologo -v q
+dotnet build PELNODEX.slnx -nologo -v q
 dotnet test tests/PELNODEX.Tests --no-build -nologo

@@ -11,9 +11,9 @@ PROVIDER_PORT=${PROVIDER_PORT:-5081}
 SMTP_PORT=${SMTP_PORT:-5465}
 mkdir -p "$work"
 
-if [ ! -x /usr/sbin/mariadbd ] || ! /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null || ! command -v openssl >/dev/null; then
+if [ ! -x /usr/sbin/mariadbd ] || ! /usr/bin/python3 -c 'import aiosmtpd' 2>/dev/null || ! command -v openssl >/dev/null || ! command -v curl >/dev/null; then
   apt-get update -qq
-  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server python3-aiosmtpd openssl >/dev/null
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mariadb-server python3-aiosmtpd openssl curl >/dev/null
 fi
 
 for pidfile in "$work"/*.pid; do

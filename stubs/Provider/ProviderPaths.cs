@@ -160,18 +160,12 @@ namespace PELNODEX.Stubs.Provider
             },
             ["bill-payment/bill/licstatus"] = a => a.Data["ackno"] = a.Root["ackno"]!.DeepClone(),
 
-            // Bus booking (the source-city call sends {}: the handler filters by its SearchText; a payload
-            // "search" / "searchText" / "SearchText" key filters here too)
-            ["bus/ticket/source"] = a =>
+            // Bus booking (the source-city call sends {}: the handler filters by its SearchText)
+            ["bus/ticket/source"] = a => a.Data["cities"] = new JsonArray(Cities.Select(c => (JsonNode)new JsonObject
             {
-                var search = a.P("search") ?? a.P("searchText") ?? a.P("SearchText") ?? "";
-                a.Data["cities"] = new JsonArray(Cities.Where(c => c.name.StartsWith(search, StringComparison.OrdinalIgnoreCase))
-                    .Select(c => (JsonNode)new JsonObject
-                    {
-                        ["id"] = c.id, ["name"] = c.name, ["latitude"] = c.lat, ["longitude"] = c.lon,
-                        ["locationType"] = "CITY", ["state"] = c.state, ["stateId"] = c.stateId,
-                    }).ToArray());
-            },
+                ["id"] = c.id, ["name"] = c.name, ["latitude"] = c.lat, ["longitude"] = c.lon,
+                ["locationType"] = "CITY", ["state"] = c.state, ["stateId"] = c.stateId,
+            }).ToArray()),
             ["bus/ticket/availabletrips"] = a => a.Data["availableTrips"] = new JsonArray(Enumerable.Range(1, 2).Select(i => (JsonNode)new JsonObject
             {
                 ["id"] = a.N("trip" + i, 1000, 1_000_000), ["source_id"] = a.Payload["source_id"]?.DeepClone(),

@@ -1,5 +1,7 @@
 using MediatR;
+using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using MySqlConnector;
 
@@ -15,6 +17,9 @@ namespace PELNODEX.Tests
             using var scope = Services.CreateScope();
             return await scope.ServiceProvider.GetRequiredService<IMediator>().Send(request);
         }
+
+        public WebApplicationFactory<Program> WithSetting(string key, string value) => WithWebHostBuilder(b =>
+            b.ConfigureAppConfiguration((_, c) => c.AddInMemoryCollection(new Dictionary<string, string> { [key] = value })));
 
         public static async Task<object> Scalar(string sql, object parameters = null)
         {

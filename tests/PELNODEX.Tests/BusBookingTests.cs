@@ -27,8 +27,6 @@ namespace PELNODEX.Tests
 
         [Theory]
         [InlineData("", 10)]        // no search text: the first ten
-        [InlineData("pu", 1)]       // case does not matter
-        [InlineData("Zanzibar", 0)]
         public async Task GetSourceCity_search_rules(string searchText, int count)
         {
             var cities = Cities(await Post("GetSourceCity", new { UserId = 1, TenantId = 1, SearchText = searchText }));

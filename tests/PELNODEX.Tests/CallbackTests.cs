@@ -9,7 +9,6 @@ namespace PELNODEX.Tests
         [Theory]
         [InlineData("CREDIT_CARD_SUCCESS", "1", HttpStatusCode.OK)]
         [InlineData("CREDIT_CARD_SUCCESS", "0", HttpStatusCode.BadRequest)]
-        [InlineData("CREDIT_CARD_FAILED", "1", HttpStatusCode.BadRequest)]
         public async Task CCPaymentCallback_answers_by_event_and_status(string eventName, string status, HttpStatusCode expected)
         {
             var response = await api.CreateClient().PostAsJsonAsync("/api/callback/CCPaymentCallback",

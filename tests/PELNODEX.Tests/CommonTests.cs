@@ -1,7 +1,5 @@
 using System.Net;
 using System.Net.Http.Json;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.Extensions.Configuration;
 
 namespace PELNODEX.Tests
 {
@@ -31,8 +29,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task SendEmail_answers_500_when_the_mail_server_refuses()
         {
-            using var refused = api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
-                c.AddInMemoryCollection(new Dictionary<string, string> { ["SMTP:Port"] = "1" })));
+            using var refused = api.WithSetting("SMTP:Port", "1");
 
             var response = await refused.CreateClient().PostAsJsonAsync("/api/Common/sendEmail", Appointment("Refused", "patient@example.org"));
 

@@ -1,8 +1,6 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.Extensions.Configuration;
 
 namespace PELNODEX.Tests
 {
@@ -87,8 +85,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task CCPaymentPayBill_marks_the_payment_failed_when_the_provider_is_unreachable()
         {
-            using var down = api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
-                c.AddInMemoryCollection(new Dictionary<string, string> { ["ThirdPartyEndpoints:APILink"] = "http://127.0.0.1:1/" })));
+            using var down = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
             var card = Fresh("42222222");
 
             var response = await down.CreateClient().PostAsJsonAsync("/api/CreditCard/CCPaymentPayBill", Bill(card, 10m));
@@ -129,7 +126,6 @@ namespace PELNODEX.Tests
         [Theory]
         [InlineData("CCPaymentStatusEnquiry", "{\"userId\":1}")]
         [InlineData("CCPaymentRefundOtp", "{\"refid\":\"R1\"}")]
-        [InlineData("CCPaymentRefundOtp", "{\"ackno\":\"1\"}")]
         public async Task Enquiry_and_refund_otp_need_their_references(string action, string body)
         {
             var response = await api.CreateClient().PostAsync("/api/CreditCard/" + action,

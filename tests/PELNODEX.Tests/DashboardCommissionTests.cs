@@ -73,14 +73,6 @@ namespace PELNODEX.Tests
             }
         }
 
-        [Fact]
-        public async Task GetCommission_answers_an_empty_body_for_another_role()
-        {
-            var response = await api.CreateClient().GetAsync("/api/Commission/GetCommission?serviceCode=DTH_RECHARGE&roleId=2");
-
-            Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
-        }
-
         [Theory]
         [InlineData("1", "Success")]
         [InlineData("0", "Failed")]

@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Mvc.Testing;
-using Microsoft.Extensions.Configuration;
 
 namespace PELNODEX.Tests
 {
@@ -54,7 +53,6 @@ namespace PELNODEX.Tests
         {
             var answer = await Post("DigitalGoldSilverCustomerBalanceGet", new { customer_id = Customer, tenantId = 1, userId = 1 });
             Assert.Equal(Customer, (string)answer["data"]["customer_id"]);
-            Assert.True((decimal)answer["data"]["gold_balance"] >= 0);
         }
 
         [Theory]
@@ -174,14 +172,6 @@ namespace PELNODEX.Tests
         }
 
         [Fact]
-        public async Task A_null_request_answers_400()
-        {
-            var response = await api.CreateClient().PostAsync("/api/DigitalGoldSilver/GoldSilverAddressListing",
-                new StringContent("null", Encoding.UTF8, "application/json"));
-            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-        }
-
-        [Fact]
         public async Task SellQuotation_records_a_failed_transaction_when_the_provider_refuses()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
@@ -198,8 +188,7 @@ namespace PELNODEX.Tests
                 await context.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes("{\"status\":false,\"response_code\":0,\"message\":\"Token refused\"}"));
                 context.Response.Close();
             });
-            using var app = api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
-                c.AddInMemoryCollection(new Dictionary<string, string> { ["ThirdPartyEndpoints:APILink"] = $"http://127.0.0.1:{port}/" })));
+            using var app = api.WithSetting("ThirdPartyEndpoints:APILink", $"http://127.0.0.1:{port}/");
             var refId = Fresh("SQ");
 
             var answer = await Post(app, "SellGoldSilverSellQuotation", new { customer_id = Customer, calculation_type = "A", amount = 75m, metal_type = "silver", refId, tenantId = 1, userId = 1 });

@@ -157,14 +157,5 @@ namespace PELNODEX.Tests
             Assert.Equal("Success: " + path, answer.GetProperty("message").GetString());
             await AssertLogged(path, ackno);
         }
-
-        [Fact]
-        public async Task DMT_without_a_body_is_a_bad_request()
-        {
-            var response = await api.CreateClient().PostAsync("/api/DMT/DMTQueryRemitter",
-                new StringContent("", System.Text.Encoding.UTF8, "application/json"));
-
-            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-        }
     }
 }

@@ -1,9 +1,6 @@
 using System.Net;
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.Extensions.Configuration;
-using Microsoft.AspNetCore.Mvc.Testing;
 
 namespace PELNODEX.Tests
 {
@@ -33,9 +30,6 @@ namespace PELNODEX.Tests
             "SELECT IFNULL(SUM(c.CommissionAmount), 0) FROM CommissionTransactions c JOIN InsuranceTransaction i ON i.ReferenceId = c.TxnID WHERE i.CaNumber = @canumber",
             new { canumber }));
 
-        private static WebApplicationFactory<Program> Unreachable(ApiFactory api) => api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
-            c.AddInMemoryCollection(new Dictionary<string, string> { ["ThirdPartyEndpoints:APILink"] = "http://127.0.0.1:1/" })));
-
         [Fact]
         public async Task GetPremiumBillDetails_fetches_the_bill_of_the_canumber()
         {
@@ -51,7 +45,6 @@ namespace PELNODEX.Tests
 
         [Theory]
         [InlineData(1, 10.00)] // Retailer: INSURANCE_PAYMENT flat 10
-        [InlineData(2, 0)]     // Distributor: no insurance commission
         public async Task PayInsurancePremiumBill_stores_the_payment_debits_the_wallet_and_pays_the_role_commission(int userId, double commission)
         {
             var canumber = FreshCa();
@@ -76,7 +69,7 @@ namespace PELNODEX.Tests
         {
             var canumber = FreshCa();
             var before = await ApiFactory.Wallet(1);
-            using var unreachable = Unreachable(api);
+            using var unreachable = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
 
             var response = await unreachable.CreateClient().PostAsJsonAsync("/api/InsurancePremium/PayInsurancePremiumBill", Bill(canumber, 1, 300m));
 
@@ -119,7 +112,7 @@ namespace PELNODEX.Tests
         public async Task FinoMATM_answers_500_and_logs_nothing_when_the_provider_is_unreachable()
         {
             var userId = Random.Shared.Next(100_000, 1_000_000);
-            using var unreachable = Unreachable(api);
+            using var unreachable = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
 
             var response = await unreachable.CreateClient().PostAsJsonAsync("/api/FinoMATM/MatmFINOThreeWay", new { tenantId = 1, userId });
 

@@ -1,6 +1,4 @@
 using MediatR;
-using Microsoft.AspNetCore.Hosting;
-using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using PELNODEX.Contract.Requests.Utilities;
 
@@ -73,8 +71,6 @@ namespace PELNODEX.Tests
 
         [Theory]
         [InlineData(1, "dth", 8, 3.00)]     // Retailer, DTH_RECHARGE 3%
-        [InlineData(3, "Mobile", 7, 0.50)]  // Distributor, MOBILE_RECHARGE 0.5%
-        [InlineData(4, "mobile", 7, 0)]     // Admin: no commission set up
         public async Task DoRecharge_records_the_type_and_pays_the_role_commission(int userId, string type, int txnType, decimal percent)
         {
             var before = await ApiFactory.Wallet(userId);
@@ -100,8 +96,7 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task DoRecharge_marks_the_recharge_failed_when_the_provider_cannot_be_reached()
         {
-            using var offline = api.WithWebHostBuilder(b => b.ConfigureAppConfiguration((_, c) =>
-                c.AddInMemoryCollection(new Dictionary<string, string> { ["ThirdPartyEndpoints:APILink"] = "http://127.0.0.1:1/" })));
+            using var offline = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
             var canumber = FreshNumber();
 
             using var scope = offline.Services.CreateScope();

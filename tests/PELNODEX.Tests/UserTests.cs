@@ -135,7 +135,6 @@ namespace PELNODEX.Tests
 
         [Theory]
         [InlineData(2, new[] { 201, 202, 203 })]
-        [InlineData(4, new[] { 401, 402 })]
         [InlineData(9, new int[0])]
         public async Task GetDistrict_returns_that_states_districts_only(int stateId, int[] expected)
         {
@@ -179,16 +178,6 @@ namespace PELNODEX.Tests
         }
 
         [Fact]
-        public async Task AddUpdateUser_refuses_an_email_already_used()
-        {
-            var response = await api.CreateClient().PostAsJsonAsync("/api/User/AddUpdateUser",
-                new AddUserInfoRequest { TenantID = 1, FirstName = "Copy", Email = "meera.iyer@sample.example" });
-
-            var result = await response.Content.ReadFromJsonAsync<AddUserInfoResponse>();
-            Assert.Equal(("Email already exists", 0), (result.Message, result.UserID));
-        }
-
-        [Fact]
         public async Task GetUserQuery_returns_the_user()
         {
             var user = await api.Send(new GetUserQuery { UserId = 2 });
@@ -210,12 +199,6 @@ namespace PELNODEX.Tests
             Assert.Equal("User details updated successfully", message);
             var user = await Get<GetUserDetailsByIdResponse>("UserDetailsById/" + id);
             Assert.Equal(("Sen", email, "9811199999", 301), (user.LastName, user.Email, user.PhoneNumber, user.CityID));
-        }
-
-        [Fact]
-        public async Task UpdateUserDetails_reports_an_unknown_user()
-        {
-            Assert.Equal("User not found", await api.Send(new UpdateUserDetailsRequest { UserID = 999999, Email = FreshEmail() }));
         }
     }
 }

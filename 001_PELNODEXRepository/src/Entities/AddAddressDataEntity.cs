@@ -1,4 +1,6 @@
-/* A customer's listed billing and delivery addresses. Read from the provider's JSON. */
+/*
+ * Addresses in a gold/silver address listing answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class AddAddressDataEntity

@@ -1,3 +1,6 @@
+/*
+ * The provider's Airtel CMS transaction enquiry answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class AirtelCMSTransactionEnquiryEntities

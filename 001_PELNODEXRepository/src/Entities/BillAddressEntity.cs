@@ -1,4 +1,6 @@
-/* Billing address of a gold/silver address listing. Read from the provider's JSON. */
+/*
+ * Billing address in a gold/silver address listing.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BillAddressEntity

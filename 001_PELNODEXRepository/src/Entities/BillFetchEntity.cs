@@ -1,4 +1,6 @@
-/* Fetched insurance premium bill; sent back as bill_fetch when the bill is paid. Read from the provider's JSON. */
+/*
+ * Fetched insurance premium bill, sent back when paying it.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BillFetchEntity

@@ -1,4 +1,6 @@
-/* Billing address of a gold/silver profile update answer. Read from the provider's JSON. */
+/*
+ * Billing address in a gold/silver profile update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BillingAddrEntity

@@ -1,4 +1,6 @@
-/* Billing address of a gold/silver customer profile. Read from the provider's JSON. */
+/*
+ * Billing address in a gold/silver customer profile.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BillingAddressEntity

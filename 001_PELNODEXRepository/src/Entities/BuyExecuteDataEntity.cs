@@ -1,4 +1,6 @@
-/* Data of a gold/silver buy execution answer. Read from the provider's JSON. */
+/*
+ * Data in a gold/silver buy execution answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyExecuteDataEntity

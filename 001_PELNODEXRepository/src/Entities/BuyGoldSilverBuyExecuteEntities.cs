@@ -1,4 +1,6 @@
-/* Gold/silver buy execution answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver buy execution answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyGoldSilverBuyExecuteEntities

@@ -1,4 +1,6 @@
-/* Gold/silver buy quotation answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver buy quotation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyGoldSilverGetQuotationEntities

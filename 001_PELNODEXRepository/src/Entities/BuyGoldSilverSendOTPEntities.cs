@@ -1,4 +1,6 @@
-/* Gold/silver buy OTP answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver buy OTP answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyGoldSilverSendOTPEntities

@@ -1,4 +1,6 @@
-/* Gold/silver transaction status answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver transaction status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyGoldSilverTransactionStatusEntities

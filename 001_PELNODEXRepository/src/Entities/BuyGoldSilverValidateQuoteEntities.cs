@@ -1,4 +1,6 @@
-/* Gold/silver quote validation answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver quote validation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class BuyGoldSilverValidateQuoteEntities

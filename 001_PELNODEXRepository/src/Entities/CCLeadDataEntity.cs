@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * Transaction id and refid in a credit card lead answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class CCLeadDataEntity
 {
-    public class CCLeadDataEntity
-    {
-        public int transactionid { get; set; }
-        public string? refid { get; set; }
-    }
+    public int transactionid { get; set; }
+    public string? refid { get; set; }
 }

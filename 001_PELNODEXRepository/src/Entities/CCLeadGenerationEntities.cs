@@ -1,10 +1,12 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The provider's credit card lead generation answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class CCLeadGenerationEntities
 {
-    public class CCLeadGenerationEntities
-    {
-        public bool status { get; set; }
-        public int response_code { get; set; }
-        public string? message { get; set; }
-        public CCLeadDataEntity? data { get; set; }
-    }
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public CCLeadDataEntity? data { get; set; }
 }

@@ -1,10 +1,12 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The provider's credit card bill payment answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class CCPaymentPayBillEntities
 {
-    public class CCPaymentPayBillEntities
-    {
-        public bool status { get; set; }
-        public int response_code { get; set; }
-        public string? message { get; set; }
-        public string? ackno { get; set; }
-    }
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public string? ackno { get; set; }
 }

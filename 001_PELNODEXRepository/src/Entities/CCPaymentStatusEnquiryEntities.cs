@@ -1,10 +1,12 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The provider's credit card payment status answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class CCPaymentStatusEnquiryEntities
 {
-    public class CCPaymentStatusEnquiryEntities
-    {
-        public bool status { get; set; }
-        public int response_code { get; set; }
-        public string? message { get; set; }
-        public StatusDataEntity? data { get; set; }
-    }
+    public bool status { get; set; }
+    public int response_code { get; set; }
+    public string? message { get; set; }
+    public StatusDataEntity? data { get; set; }
 }

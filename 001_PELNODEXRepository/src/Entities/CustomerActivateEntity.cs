@@ -1,4 +1,6 @@
-/* Customer of a gold/silver activation answer. Read from the provider's JSON. */
+/*
+ * Customer in a gold/silver activation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class CustomerActivateEntity

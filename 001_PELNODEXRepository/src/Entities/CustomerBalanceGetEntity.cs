@@ -1,4 +1,6 @@
-/* Balances of a gold/silver customer. Read from the provider's JSON. */
+/*
+ * Balances in a gold/silver customer balance answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class CustomerBalanceGetEntity

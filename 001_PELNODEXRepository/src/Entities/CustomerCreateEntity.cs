@@ -1,4 +1,6 @@
-/* Customer of a gold/silver customer creation answer. Read from the provider's JSON. */
+/*
+ * Customer in a gold/silver customer creation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class CustomerCreateEntity

@@ -1,4 +1,6 @@
-/* Customer of a gold/silver deactivation answer. Read from the provider's JSON. */
+/*
+ * Customer in a gold/silver deactivation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class CustomerDeactivateEntity

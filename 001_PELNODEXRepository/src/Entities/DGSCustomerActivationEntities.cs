@@ -1,4 +1,6 @@
-/* Gold/silver customer activation answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver customer activation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerActivationEntities

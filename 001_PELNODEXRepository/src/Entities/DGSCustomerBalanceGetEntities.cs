@@ -1,4 +1,6 @@
-/* Gold/silver customer balance answer; data carries the balances. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver customer balance answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerBalanceGetEntities

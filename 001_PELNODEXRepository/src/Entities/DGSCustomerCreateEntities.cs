@@ -1,4 +1,6 @@
-/* Gold/silver customer creation answer; data carries the new customer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver customer creation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerCreateEntities

@@ -1,4 +1,6 @@
-/* Gold/silver customer deactivation answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver customer deactivation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerDeactivationEntities

@@ -1,4 +1,6 @@
-/* Gold/silver customer profile answer; data carries the customer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver customer profile answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerGetprofileEntities

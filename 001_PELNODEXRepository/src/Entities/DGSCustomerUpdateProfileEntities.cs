@@ -1,4 +1,6 @@
-/* Gold/silver customer profile update answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver profile update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DGSCustomerUpdateProfileEntities

@@ -1,4 +1,6 @@
-/* Refund claim answer. Read from the provider's JSON. */
+/*
+ * The provider's money transfer refund claim answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTClaimRefundEntities

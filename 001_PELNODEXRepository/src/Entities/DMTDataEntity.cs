@@ -1,4 +1,6 @@
-/* Remitter data of a remitter lookup. Read from the provider's JSON. */
+/*
+ * The remitter in a remitter lookup answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTDataEntity

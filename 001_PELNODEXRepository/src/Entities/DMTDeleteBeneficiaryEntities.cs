@@ -1,4 +1,6 @@
-/* Beneficiary deletion answer. Read from the provider's JSON. */
+/*
+ * The provider's beneficiary deletion answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTDeleteBeneficiaryEntities

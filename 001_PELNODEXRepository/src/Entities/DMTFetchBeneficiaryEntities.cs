@@ -1,4 +1,6 @@
-/* Beneficiary fetch answer; data carries the beneficiary data. Read from the provider's JSON. */
+/*
+ * The provider's beneficiary fetch answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTFetchBeneficiaryEntities

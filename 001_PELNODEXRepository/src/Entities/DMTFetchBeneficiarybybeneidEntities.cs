@@ -1,4 +1,6 @@
-/* Beneficiary-by-id fetch answer; data carries the beneficiary. Read from the provider's JSON. */
+/*
+ * The provider's beneficiary-by-id fetch answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTFetchBeneficiarybybeneidEntities

@@ -1,4 +1,6 @@
-/* Beneficiary name verification (penny drop) answer. Read from the provider's JSON. */
+/*
+ * The provider's penny drop name verification answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTPennyDropEntities

@@ -1,4 +1,6 @@
-/* Remitter lookup answer; data carries the remitter. Read from the provider's JSON. */
+/*
+ * The provider's remitter lookup answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTQueryRemitterEntities

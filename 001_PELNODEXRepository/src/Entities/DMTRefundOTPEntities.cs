@@ -1,4 +1,6 @@
-/* Refund OTP answer. Read from the provider's JSON. */
+/*
+ * The provider's money transfer refund OTP answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTRefundOTPEntities

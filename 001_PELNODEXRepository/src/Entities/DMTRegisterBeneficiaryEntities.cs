@@ -1,4 +1,6 @@
-/* Beneficiary registration answer; data carries the beneficiary. Read from the provider's JSON. */
+/*
+ * The provider's beneficiary registration answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTRegisterBeneficiaryEntities

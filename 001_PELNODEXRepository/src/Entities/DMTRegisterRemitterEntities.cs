@@ -1,4 +1,6 @@
-/* Remitter registration answer; data carries the registered remitter. Read from the provider's JSON. */
+/*
+ * The provider's remitter registration answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTRegisterRemitterEntities

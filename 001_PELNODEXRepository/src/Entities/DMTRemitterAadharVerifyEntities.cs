@@ -1,4 +1,6 @@
-/* Remitter Aadhaar verification answer. Read from the provider's JSON. */
+/*
+ * The provider's remitter Aadhaar verification answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTRemitterAadharVerifyEntities

@@ -1,4 +1,6 @@
-/* Money transfer answer. Read from the provider's JSON. */
+/*
+ * The provider's money transfer answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTTransactionEntities

@@ -1,4 +1,6 @@
-/* Money transfer status answer. Read from the provider's JSON. */
+/*
+ * The provider's money transfer status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTTransactionStatusEntities

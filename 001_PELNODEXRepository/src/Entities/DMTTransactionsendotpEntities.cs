@@ -1,4 +1,6 @@
-/* Transaction OTP answer. Read from the provider's JSON. */
+/*
+ * The provider's money transfer OTP answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DMTTransactionsendotpEntities

@@ -1,4 +1,6 @@
-/* Payment of an insurance premium status answer. Read from the provider's JSON. */
+/*
+ * Payment in an insurance premium status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class Data

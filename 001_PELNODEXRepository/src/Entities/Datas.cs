@@ -1,7 +1,9 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The city list in a bus source city answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class Datas
 {
-    public class Datas
-    {
-        public List<City> cities { get; set; }
-    }
+    public List<City> cities { get; set; }
 }

@@ -1,4 +1,6 @@
-/* Beneficiary data of a fetch by beneficiary id. Read from the provider's JSON. */
+/*
+ * The beneficiary in a fetch-by-beneficiary-id answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DatumEntity

@@ -1,4 +1,6 @@
-/* Delivery address of a gold/silver address listing. Read from the provider's JSON. */
+/*
+ * Delivery address in a gold/silver address listing.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DelAddressEntity

@@ -1,4 +1,6 @@
-/* Delivery address of a gold/silver profile update answer. Read from the provider's JSON. */
+/*
+ * Delivery address in a gold/silver profile update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DeliveryAddrEntity

@@ -1,4 +1,6 @@
-/* Delivery address of a gold/silver customer profile. Read from the provider's JSON. */
+/*
+ * Delivery address in a gold/silver customer profile.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class DeliveryAddressEntity

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A distributor row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class DistributorEntities
 {
-    public class DistributorEntities
-    {
-        public int UserID { get; set; }
-        public string DistributorName { get; set; }
-    }
+    public int UserID { get; set; }
+    public string DistributorName { get; set; }
 }

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A district row for a state, from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class DistrictEntities
 {
-    public class DistrictEntities
-    {
-        public int DistrictID { get; set; }
-        public string DistrictName { get; set; }
-    }
+    public int DistrictID { get; set; }
+    public string DistrictName { get; set; }
 }

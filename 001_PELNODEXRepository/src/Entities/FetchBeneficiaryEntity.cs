@@ -1,4 +1,6 @@
-/* Beneficiary data of a beneficiary fetch. Read from the provider's JSON. */
+/*
+ * The beneficiary in a beneficiary fetch answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class FetchBeneficiaryEntity

@@ -1,3 +1,6 @@
+/*
+ * Data in a wallet fund transfer status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class FundTransEntity

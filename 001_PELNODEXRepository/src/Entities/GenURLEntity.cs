@@ -1,3 +1,6 @@
+/*
+ * Redirect data in a wallet generate-URL answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GenURLEntity

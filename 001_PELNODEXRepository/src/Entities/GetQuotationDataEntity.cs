@@ -1,4 +1,6 @@
-/* Quote of a gold/silver buy quotation answer. Read from the provider's JSON. */
+/*
+ * The quote in a gold/silver buy quotation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GetQuotationDataEntity

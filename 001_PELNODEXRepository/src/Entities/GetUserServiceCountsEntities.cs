@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A user's service count row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class GetUserServiceCountsEntities
 {
-    public class GetUserServiceCountsEntities
-    {
-        public string ServiceName { get; set; }
-        public int ServiceCount { get; set; }
-    }
+    public string ServiceName { get; set; }
+    public int ServiceCount { get; set; }
 }

@@ -1,4 +1,6 @@
-/* Gold/silver address addition answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver address addition answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GoldSilverAddAddressEntities

@@ -1,4 +1,6 @@
-/* Gold/silver address listing answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver address listing answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GoldSilverAddressListingEntities

@@ -1,4 +1,6 @@
-/* Gold/silver address deletion answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver address deletion answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GoldSilverDeleteAddressEntities

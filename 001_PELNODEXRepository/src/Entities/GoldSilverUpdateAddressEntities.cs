@@ -1,4 +1,6 @@
-/* Gold/silver address update answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver address update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class GoldSilverUpdateAddressEntities

@@ -1,4 +1,6 @@
-/* Insurance premium bill fetch answer; bill_fetch carries the bill. Read from the provider's JSON. */
+/*
+ * The provider's insurance premium bill fetch answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class InsuranceBillDetailsEntities

@@ -1,4 +1,6 @@
-/* Insurance premium payment status answer. Read from the provider's JSON. */
+/*
+ * The provider's insurance premium payment status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class InsurancePremiumStatusEntities

@@ -1,7 +1,8 @@
-/* Named only by MapListResponse; no code fills or reads it. */
-namespace PELNODEX.Repository.Entities
+/*
+ * An empty list entity that no code uses.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class ListEntities
 {
-    public class ListEntities
-    {
-    }
 }

@@ -1,3 +1,6 @@
+/*
+ * The provider's Fino micro ATM three-way update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class MatmFINOThreeWayEntities

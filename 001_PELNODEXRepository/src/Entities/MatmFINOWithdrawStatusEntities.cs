@@ -1,3 +1,6 @@
+/*
+ * The provider's Fino micro ATM withdrawal status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class MatmFINOWithdrawStatusEntities

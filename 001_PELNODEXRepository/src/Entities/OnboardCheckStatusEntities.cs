@@ -1,4 +1,6 @@
-/* AEPS onboarding status answer. Read from the provider's JSON. */
+/*
+ * The provider's AEPS onboarding status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class OnboardCheckStatusEntities

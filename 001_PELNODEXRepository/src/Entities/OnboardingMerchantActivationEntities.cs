@@ -1,4 +1,6 @@
-/* AEPS merchant activation answer. Read from the provider's JSON. */
+/*
+ * The provider's AEPS merchant activation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class OnboardingMerchantActivationEntities

@@ -1,4 +1,6 @@
-/* AEPS web onboarding URL answer. Read from the provider's JSON. */
+/*
+ * The provider's AEPS web onboarding URL answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class OnboardingWebEntities

@@ -1,9 +1,11 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * An operator in the provider's recharge operator list.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class OperatorData
 {
-    public class OperatorData
-    {
-        public int id { get; set; }
-        public string name { get; set; }
-        public string category { get; set; }
-    }
+    public int id { get; set; }
+    public string name { get; set; }
+    public string category { get; set; }
 }

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * Transaction id and refid in a personal loan lead answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class PLLeadDataEntity
 {
-    public class PLLeadDataEntity
-    {
-        public int transactionid { get; set; }
-        public string? refid { get; set; }
-    }
+    public int transactionid { get; set; }
+    public string? refid { get; set; }
 }

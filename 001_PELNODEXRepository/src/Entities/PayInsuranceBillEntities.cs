@@ -1,4 +1,6 @@
-/* Insurance premium payment answer. Read from the provider's JSON. */
+/*
+ * The provider's insurance premium payment answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class PayInsuranceBillEntities

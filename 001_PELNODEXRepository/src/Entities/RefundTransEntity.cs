@@ -1,3 +1,6 @@
+/*
+ * Data in a wallet refund transaction answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class RefundTransEntity

@@ -1,4 +1,6 @@
-/* Beneficiary data of a beneficiary registration. Read from the provider's JSON. */
+/*
+ * The beneficiary in a beneficiary registration answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class RegisterBeneficiaryEntity

@@ -1,4 +1,6 @@
-/* Remitter data of a remitter registration. Read from the provider's JSON. */
+/*
+ * The remitter in a remitter registration answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class RegisterDataEntity

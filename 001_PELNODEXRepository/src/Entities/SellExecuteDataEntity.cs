@@ -1,4 +1,6 @@
-/* Data of a gold/silver sell execution answer. Read from the provider's JSON. */
+/*
+ * Data in a gold/silver sell execution answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class SellExecuteDataEntity

@@ -1,4 +1,6 @@
-/* Gold/silver sell execution answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver sell execution answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class SellGoldSilverSellExecuteEntities

@@ -1,4 +1,6 @@
-/* Gold/silver sell quotation answer. Read from the provider's JSON. */
+/*
+ * The provider's gold/silver sell quotation answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class SellGoldSilverSellQuotationEntities

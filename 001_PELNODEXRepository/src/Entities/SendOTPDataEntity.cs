@@ -1,4 +1,6 @@
-/* Data of a gold/silver buy OTP answer; stateresp goes back with the OTP. Read from the provider's JSON. */
+/*
+ * Gold/silver buy OTP data; stateresp goes back with the OTP.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class SendOTPDataEntity

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A service list row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class ServiceListEntity
 {
-    public class ServiceListEntity
-    {
-        public int ServiceID { get; set; }
-        public string ServiceName { get; set; }
-    }
+    public int ServiceID { get; set; }
+    public string ServiceName { get; set; }
 }

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A state row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class StateEntities
 {
-    public class StateEntities
-    {
-        public int StateID { get; set; }
-        public string StateName { get; set; }
-    }
+    public int StateID { get; set; }
+    public string StateName { get; set; }
 }

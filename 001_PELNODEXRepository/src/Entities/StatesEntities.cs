@@ -1,7 +1,9 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The bus booking state list from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class StatesEntities
 {
-    public class StatesEntities
-    {
-        public List<StatesEntity> stateEntity { get; set; }
-    }
+    public List<StatesEntity> stateEntity { get; set; }
 }

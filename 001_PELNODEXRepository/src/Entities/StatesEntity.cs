@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A bus booking state row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class StatesEntity
 {
-    public class StatesEntity
-    {
-        public int StateID { get; set; }
-        public string StateName { get; set; }
-    }
+    public int StateID { get; set; }
+    public string StateName { get; set; }
 }

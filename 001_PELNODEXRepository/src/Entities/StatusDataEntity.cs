@@ -1,7 +1,9 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * The refid in a credit card payment status answer.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class StatusDataEntity
 {
-    public class StatusDataEntity
-    {
-        public string? refid { get; set; }
-    }
+    public string? refid { get; set; }
 }

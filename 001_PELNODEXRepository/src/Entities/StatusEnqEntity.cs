@@ -1,3 +1,6 @@
+/*
+ * The refid in a CMS status enquiry answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class StatusEnqEntity

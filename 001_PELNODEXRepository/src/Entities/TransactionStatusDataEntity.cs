@@ -1,4 +1,6 @@
-/* Data of a gold/silver transaction status answer. Read from the provider's JSON. */
+/*
+ * Data in a gold/silver transaction status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class TransactionStatusDataEntity

@@ -1,4 +1,6 @@
-/* Address of a gold/silver address update answer. Read from the provider's JSON. */
+/*
+ * Address in a gold/silver address update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class UpdateAddressEntity

@@ -1,4 +1,6 @@
-/* Customer of a gold/silver profile update answer, with its addresses. Read from the provider's JSON. */
+/*
+ * The customer in a gold/silver profile update answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class UpdateDataEntity

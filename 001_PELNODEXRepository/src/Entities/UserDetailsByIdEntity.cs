@@ -1,19 +1,21 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A user's full details row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class UserDetailsByIdEntity
 {
-    public class UserDetailsByIdEntity
-    {
-        public int UserID { get; set; }
-        public int TenantID { get; set; }
-        public string FirstName { get; set; }
-        public string LastName { get; set; }
-        public string Email { get; set; }
-        public string PhoneNumber { get; set; }
-        public string AddressLine1 { get; set; }
-        public string AddressLine2 { get; set; }
-        public int CityID { get; set; }
-        public int StateID { get; set; }
-        public string PinCode { get; set; }
-        public int RoleID { get; set; }
-        public bool IsActive { get; set; }
-    }
+    public int UserID { get; set; }
+    public int TenantID { get; set; }
+    public string FirstName { get; set; }
+    public string LastName { get; set; }
+    public string Email { get; set; }
+    public string PhoneNumber { get; set; }
+    public string AddressLine1 { get; set; }
+    public string AddressLine2 { get; set; }
+    public int CityID { get; set; }
+    public int StateID { get; set; }
+    public string PinCode { get; set; }
+    public int RoleID { get; set; }
+    public bool IsActive { get; set; }
 }

@@ -1,8 +1,10 @@
-namespace PELNODEX.Repository.Entities
+/*
+ * A user wallet details row from the database.
+ */
+namespace PELNODEX.Repository.Entities;
+
+public class UserWalletDetailsEntity
 {
-    public class UserWalletDetailsEntity
-    {
-        public int UserID { get; set; }
-        public decimal WalletBalance { get; set; }
-    }
+    public int UserID { get; set; }
+    public decimal WalletBalance { get; set; }
 }

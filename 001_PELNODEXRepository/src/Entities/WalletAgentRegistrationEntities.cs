@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet agent registration answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletAgentRegistrationEntities

@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet fund transfer status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletFundTransferStatusEntities

@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet generate-URL answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletGenerateURLEntities

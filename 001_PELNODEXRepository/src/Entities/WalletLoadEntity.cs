@@ -1,3 +1,6 @@
+/*
+ * Data in a wallet load status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletLoadEntity

@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet load status answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletLoadStatusEntities

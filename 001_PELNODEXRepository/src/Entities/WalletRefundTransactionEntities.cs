@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet refund transaction answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletRefundTransactionEntities

@@ -1,3 +1,6 @@
+/*
+ * The provider's wallet refund OTP verification answer.
+ */
 namespace PELNODEX.Repository.Entities;
 
 public class WalletRefundVerifyOtpEntities

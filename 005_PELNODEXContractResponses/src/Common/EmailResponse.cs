@@ -1,3 +1,6 @@
+/*
+ * Outcome of sending an email.
+ */
 namespace PELNODEX.Contract.Common
 {
     public class EmailResponse

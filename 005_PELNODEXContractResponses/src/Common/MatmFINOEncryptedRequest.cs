@@ -1,7 +1,10 @@
-/* The AES-encrypted request body the micro-ATM handlers hand to FinoMATMRepository. */
-namespace PELNODEX.Contract.Common;
-
-public class MatmFINOEncryptedRequest
+/*
+ * AES-encrypted micro ATM request body for the provider.
+ */
+namespace PELNODEX.Contract.Common
 {
-    public string body { get; set; }
+    public class MatmFINOEncryptedRequest
+    {
+        public string body { get; set; }
+    }
 }

@@ -93,10 +93,6 @@ CREATE PROCEDURE sp_AddOrUpdateUser(IN UserID INT, IN TenantID INT, IN FirstName
 proc: BEGIN
   DECLARE v_id INT DEFAULT IFNULL(UserID, 0);
   IF v_id = 0 THEN
-    IF Email IS NOT NULL AND Email <> '' AND EXISTS (SELECT 1 FROM Users u WHERE u.Email = Email) THEN
-      SELECT 'Email already exists' AS Message, 0 AS UserID;
-      LEAVE proc;
-    END IF;
     INSERT INTO Users (TenantID, FirstName, LastName, FatherName, Gender, DateOfBirth, Email, PhoneNumber, CityID, AddressLine1,
       AddressLine2, StateID, CountryID, PinCode, Username, PasswordHash, RoleID, ParentUserID, IDType, IDNumber, PhotoOfID, CreatedBy)
     VALUES (IFNULL(TenantID, 1), FirstName, LastName, FatherName, Gender, DateOfBirth, Email, PhoneNumber, IFNULL(CityID, 0),

@@ -1,10 +1,13 @@
-/* AEPS bank 2 bank list request; answered with the provider's JSON as a string. */
+/*
+ * AEPS bank 2 bank list request for the provider.
+ */
 using MediatR;
 
-namespace PELNODEX.Contract.Requests.AEPS;
-
-public class AEPSBank2BankListRequest : IRequest<string>
+namespace PELNODEX.Contract.Requests.AEPS
 {
-    public int userId { get; set; }
-    public int tenantId { get; set; }
+    public class AEPSBank2BankListRequest : IRequest<string>
+    {
+        public int userId { get; set; }
+        public int tenantId { get; set; }
+    }
 }

@@ -1,11 +1,14 @@
-/* AEPS bank 2 withdrawal status request; the handler encrypts it into the body sent to the provider. */
+/*
+ * AEPS bank 2 withdrawal status request, sent encrypted.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.AEPS;
 
-namespace PELNODEX.Contract.Requests.AEPS;
-
-public class AEPSBank2CashWithdrawstatusRequest : IRequest<AEPSBank2CashWithdrawstatusResponse>
+namespace PELNODEX.Contract.Requests.AEPS
 {
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class AEPSBank2CashWithdrawstatusRequest : IRequest<AEPSBank2CashWithdrawstatusResponse>
+    {
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,7 +1,10 @@
-/* The AES-encrypted request body the AEPS handlers hand to AEPSRepository. */
-namespace PELNODEX.Contract.Requests.AEPS;
-
-public class AEPSBank2EncryptedRequest
+/*
+ * AES-encrypted AEPS request body for the provider.
+ */
+namespace PELNODEX.Contract.Requests.AEPS
 {
-    public string body { get; set; }
+    public class AEPSBank2EncryptedRequest
+    {
+        public string body { get; set; }
+    }
 }

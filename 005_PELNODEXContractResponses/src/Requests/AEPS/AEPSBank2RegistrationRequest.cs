@@ -1,12 +1,15 @@
-/* AEPS bank 2 request: Data holds the PID XML; the handler encrypts the whole request into the body sent to the provider. */
+/*
+ * AEPS bank 2 registration request, sent encrypted.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.AEPS;
 
-namespace PELNODEX.Contract.Requests.AEPS;
-
-public class AEPSBank2RegistrationRequest : IRequest<AEPSBank2RegistrationResponse>
+namespace PELNODEX.Contract.Requests.AEPS
 {
-    public string Data { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class AEPSBank2RegistrationRequest : IRequest<AEPSBank2RegistrationResponse>
+    {
+        public string Data { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,12 +1,15 @@
-/* AEPS bank 2 request: Data holds the PID XML; the handler encrypts the whole request into the body sent to the provider. */
+/*
+ * AEPS bank 2 authenticated withdrawal request, encrypted.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.AEPS;
 
-namespace PELNODEX.Contract.Requests.AEPS;
-
-public class AEPSBank2WihdrawwithAuthencityRequest : IRequest<AEPSBank2WihdrawwithAuthencityResponse>
+namespace PELNODEX.Contract.Requests.AEPS
 {
-    public string Data { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class AEPSBank2WihdrawwithAuthencityRequest : IRequest<AEPSBank2WihdrawwithAuthencityResponse>
+    {
+        public string Data { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

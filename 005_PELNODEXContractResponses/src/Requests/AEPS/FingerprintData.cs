@@ -1,9 +1,12 @@
-/* The PID XML (root PidData) the AEPS handlers parse from the request's Data. */
+/*
+ * The PID fingerprint XML parsed from an AEPS request.
+ */
 using System.Xml.Serialization;
 
-namespace PELNODEX.Contract.Requests.AEPS;
-
-[XmlRoot("PidData")]
-public class FingerprintData
+namespace PELNODEX.Contract.Requests.AEPS
 {
+    [XmlRoot("PidData")]
+    public class FingerprintData
+    {
+    }
 }

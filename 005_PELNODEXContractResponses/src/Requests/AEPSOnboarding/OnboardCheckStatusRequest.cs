@@ -1,14 +1,17 @@
-/* Onboarding status request sent to the provider by AEPSOnboardingRepository. */
+/*
+ * AEPS onboarding status request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.AEPSOnboarding;
 
-namespace PELNODEX.Contract.Requests.AEPSOnboarding;
-
-public class OnboardCheckStatusRequest : IRequest<OnboardCheckStatusResponse>
+namespace PELNODEX.Contract.Requests.AEPSOnboarding
 {
-    public string merchantcode { get; set; }
-    public string mobile { get; set; }
-    public string pipe { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class OnboardCheckStatusRequest : IRequest<OnboardCheckStatusResponse>
+    {
+        public string merchantcode { get; set; }
+        public string mobile { get; set; }
+        public string pipe { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

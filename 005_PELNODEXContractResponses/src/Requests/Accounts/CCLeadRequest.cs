@@ -1,3 +1,6 @@
+/*
+ * Credit card UTM link request from the caller.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.Account;
 

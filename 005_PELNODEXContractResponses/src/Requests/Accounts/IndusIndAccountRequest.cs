@@ -1,3 +1,6 @@
+/*
+ * IndusInd account opening request (1 saving, 2 current).
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.Account;
 

@@ -1,3 +1,6 @@
+/*
+ * RBL account opening request from the caller.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.Account;
 

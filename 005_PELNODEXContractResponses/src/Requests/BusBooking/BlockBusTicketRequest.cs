@@ -1,3 +1,6 @@
+/*
+ * Bus seat block request from the caller.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

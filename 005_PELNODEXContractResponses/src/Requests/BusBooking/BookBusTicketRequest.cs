@@ -1,3 +1,6 @@
+/*
+ * Bus ticket booking request from the caller.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

@@ -1,3 +1,6 @@
+/*
+ * Bus trip search by source, destination and date.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

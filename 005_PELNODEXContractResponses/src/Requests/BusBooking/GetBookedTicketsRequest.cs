@@ -1,3 +1,6 @@
+/*
+ * Booked ticket fetch request by ref_id.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

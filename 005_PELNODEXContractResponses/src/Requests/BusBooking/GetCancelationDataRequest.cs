@@ -1,3 +1,6 @@
+/*
+ * Bus ticket cancellation data request by ref_id.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

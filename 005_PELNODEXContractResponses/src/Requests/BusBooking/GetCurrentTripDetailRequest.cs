@@ -1,3 +1,6 @@
+/*
+ * Bus trip details request by trip_id.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.BusBooking

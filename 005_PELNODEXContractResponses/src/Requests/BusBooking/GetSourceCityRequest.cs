@@ -1,3 +1,6 @@
+/*
+ * Bus source city search request by SearchText.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.BusBooking;
 

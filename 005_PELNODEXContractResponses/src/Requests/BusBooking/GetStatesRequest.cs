@@ -1,3 +1,6 @@
+/*
+ * Bus booking state list request.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.BusBooking;
 

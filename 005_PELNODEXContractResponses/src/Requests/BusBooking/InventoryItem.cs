@@ -1,3 +1,6 @@
+/*
+ * A seat and its passenger in a bus seat block request.
+ */
 namespace PELNODEX.Contract.Requests.BusBooking
 {
     public class InventoryItem

@@ -1,3 +1,6 @@
+/*
+ * Passenger of a seat in a bus seat block request.
+ */
 namespace PELNODEX.Contract.Requests.BusBooking
 {
     public class Passenger

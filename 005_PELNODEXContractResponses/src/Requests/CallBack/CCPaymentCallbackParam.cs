@@ -1,3 +1,6 @@
+/*
+ * The Param part of a credit card payment callback.
+ */
 namespace PELNODEX.Contract.Requests.CallBack
 {
     public class CCPaymentCallbackParam

@@ -1,4 +1,6 @@
-/* Bound by CallbackController.CCPaymentCallback, which decides by itself (no handler). */
+/*
+ * Credit card payment callback, handled in the controller.
+ */
 namespace PELNODEX.Contract.Requests.CallBack
 {
     public class CCPaymentCallbackRequest

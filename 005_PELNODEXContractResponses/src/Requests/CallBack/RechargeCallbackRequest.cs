@@ -1,3 +1,6 @@
+/*
+ * Recharge callback that updates the recharge status.
+ */
 using PELNODEX.Contract.Responses.Common;
 using MediatR;
 

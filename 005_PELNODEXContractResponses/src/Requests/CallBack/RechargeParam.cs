@@ -1,3 +1,6 @@
+/*
+ * Recharge details of a callback, also saved as a transaction.
+ */
 namespace PELNODEX.Contract.Requests.CallBack
 {
     public class RechargeParam

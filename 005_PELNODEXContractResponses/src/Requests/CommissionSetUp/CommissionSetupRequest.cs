@@ -1,3 +1,6 @@
+/*
+ * Commission setup request for a service and role.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.CommissionSetUp

@@ -1,3 +1,6 @@
+/*
+ * Commission lookup by service code and role.
+ */
 using PELNODEX.Contract.Responses.Commission;
 using MediatR;
 

@@ -1,3 +1,6 @@
+/*
+ * Company wallet sync request.
+ */
 using PELNODEX.Contract.Responses.Common;
 using MediatR;
 

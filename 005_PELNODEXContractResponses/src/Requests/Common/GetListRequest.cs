@@ -1,3 +1,6 @@
+/*
+ * Request for the names of a user's services.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.Common

@@ -1,3 +1,6 @@
+/*
+ * Transaction details lookup by type.
+ */
 using PELNODEX.Contract.Responses.Common;
 using MediatR;
 

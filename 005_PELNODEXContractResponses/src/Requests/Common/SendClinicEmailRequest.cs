@@ -1,3 +1,6 @@
+/*
+ * Appointment details emailed to the practice and patient.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.Common

@@ -1,3 +1,6 @@
+/*
+ * Credit card bill payment OTP request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.CreditCard;
 

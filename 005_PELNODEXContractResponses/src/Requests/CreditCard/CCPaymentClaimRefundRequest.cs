@@ -1,3 +1,6 @@
+/*
+ * Credit card refund claim request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.CreditCard;
 

@@ -1,3 +1,6 @@
+/*
+ * Credit card payment status request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.CreditCard;
 

@@ -1,4 +1,6 @@
-/* The current_address part of a credit card or personal loan lead request. */
+/*
+ * Current address in a credit card or loan lead request.
+ */
 namespace PELNODEX.Contract.Requests.CreditCard
 {
     public class CurrentAddress

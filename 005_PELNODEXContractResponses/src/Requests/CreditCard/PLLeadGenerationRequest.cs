@@ -1,3 +1,6 @@
+/*
+ * Personal loan lead generation request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.CreditCard;
 

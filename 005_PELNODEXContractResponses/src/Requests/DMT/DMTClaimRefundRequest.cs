@@ -1,14 +1,17 @@
-/* DMT request sent to the provider by DMTRepository; answered with a DMTClaimRefundResponse. */
+/*
+ * Money transfer refund claim request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DMT;
 
-namespace PELNODEX.Contract.Requests.DMT;
-
-public class DMTClaimRefundRequest : IRequest<DMTClaimRefundResponse>
+namespace PELNODEX.Contract.Requests.DMT
 {
-    public string ackno { get; set; }
-    public string referenceid { get; set; }
-    public string otp { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DMTClaimRefundRequest : IRequest<DMTClaimRefundResponse>
+    {
+        public string ackno { get; set; }
+        public string referenceid { get; set; }
+        public string otp { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

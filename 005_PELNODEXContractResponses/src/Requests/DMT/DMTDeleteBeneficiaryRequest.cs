@@ -1,13 +1,16 @@
-/* DMT request sent to the provider by DMTRepository; answered with a DMTDeleteBeneficiaryResponse. */
+/*
+ * Beneficiary deletion request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DMT;
 
-namespace PELNODEX.Contract.Requests.DMT;
-
-public class DMTDeleteBeneficiaryRequest : IRequest<DMTDeleteBeneficiaryResponse>
+namespace PELNODEX.Contract.Requests.DMT
 {
-    public string mobile { get; set; }
-    public string bene_id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DMTDeleteBeneficiaryRequest : IRequest<DMTDeleteBeneficiaryResponse>
+    {
+        public string mobile { get; set; }
+        public string bene_id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

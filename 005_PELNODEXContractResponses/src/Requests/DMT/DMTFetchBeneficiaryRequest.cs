@@ -1,12 +1,15 @@
-/* DMT request sent to the provider by DMTRepository; answered with a DMTFetchBeneficiaryResponse. */
+/*
+ * Beneficiary fetch request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DMT;
 
-namespace PELNODEX.Contract.Requests.DMT;
-
-public class DMTFetchBeneficiaryRequest : IRequest<DMTFetchBeneficiaryResponse>
+namespace PELNODEX.Contract.Requests.DMT
 {
-    public string mobile { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DMTFetchBeneficiaryRequest : IRequest<DMTFetchBeneficiaryResponse>
+    {
+        public string mobile { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,13 +1,16 @@
-/* DMT request sent to the provider by DMTRepository; answered with a DMTRefundOTPResponse. */
+/*
+ * Money transfer refund OTP request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DMT;
 
-namespace PELNODEX.Contract.Requests.DMT;
-
-public class DMTRefundOTPRequest : IRequest<DMTRefundOTPResponse>
+namespace PELNODEX.Contract.Requests.DMT
 {
-    public string referenceid { get; set; }
-    public string ackno { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DMTRefundOTPRequest : IRequest<DMTRefundOTPResponse>
+    {
+        public string referenceid { get; set; }
+        public string ackno { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

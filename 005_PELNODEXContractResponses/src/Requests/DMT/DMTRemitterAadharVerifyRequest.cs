@@ -1,13 +1,16 @@
-/* DMT request sent to the provider by DMTRepository; answered with a DMTRemitterAadharVerifyResponse. */
+/*
+ * Remitter Aadhaar verification request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DMT;
 
-namespace PELNODEX.Contract.Requests.DMT;
-
-public class DMTRemitterAadharVerifyRequest : IRequest<DMTRemitterAadharVerifyResponse>
+namespace PELNODEX.Contract.Requests.DMT
 {
-    public string mobile { get; set; }
-    public string aadhar_no { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DMTRemitterAadharVerifyRequest : IRequest<DMTRemitterAadharVerifyResponse>
+    {
+        public string mobile { get; set; }
+        public string aadhar_no { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

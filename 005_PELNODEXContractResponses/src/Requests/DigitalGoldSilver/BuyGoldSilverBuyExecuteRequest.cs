@@ -1,17 +1,20 @@
-/* Gold/silver buy execution; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver buy execution request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class BuyGoldSilverBuyExecuteRequest : IRequest<BuyGoldSilverBuyExecuteResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string billing_address_id { get; set; }
-    public string customer_id { get; set; }
-    public string quote_id { get; set; }
-    public string stateresp { get; set; }
-    public string otp { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class BuyGoldSilverBuyExecuteRequest : IRequest<BuyGoldSilverBuyExecuteResponse>
+    {
+        public string refid { get; set; }
+        public string billing_address_id { get; set; }
+        public string customer_id { get; set; }
+        public string quote_id { get; set; }
+        public string stateresp { get; set; }
+        public string otp { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

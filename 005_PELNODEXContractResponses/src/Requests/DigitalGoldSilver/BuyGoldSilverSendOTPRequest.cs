@@ -1,15 +1,18 @@
-/* Gold/silver buy OTP; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver buy OTP request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class BuyGoldSilverSendOTPRequest : IRequest<BuyGoldSilverSendOTPResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string customer_id { get; set; }
-    public string billing_address_id { get; set; }
-    public string quote_id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class BuyGoldSilverSendOTPRequest : IRequest<BuyGoldSilverSendOTPResponse>
+    {
+        public string refid { get; set; }
+        public string customer_id { get; set; }
+        public string billing_address_id { get; set; }
+        public string quote_id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,12 +1,15 @@
-/* Gold/silver transaction status; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver transaction status request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class BuyGoldSilverTransactionStatusRequest : IRequest<BuyGoldSilverTransactionStatusResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class BuyGoldSilverTransactionStatusRequest : IRequest<BuyGoldSilverTransactionStatusResponse>
+    {
+        public string refid { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,12 +1,15 @@
-/* Gold/silver customer activation; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver customer activation request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class DGSCustomerActivationRequest : IRequest<DGSCustomerActivationResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DGSCustomerActivationRequest : IRequest<DGSCustomerActivationResponse>
+    {
+        public string customer_id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

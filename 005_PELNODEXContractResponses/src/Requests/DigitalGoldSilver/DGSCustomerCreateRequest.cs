@@ -1,31 +1,34 @@
-/* Gold/silver customer creation; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver customer creation request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class DGSCustomerCreateRequest : IRequest<DGSCustomerCreateResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string mobile { get; set; }
-    public string name { get; set; }
-    public string email { get; set; }
-    public string pan_number { get; set; }
-    public string billing_address_line1 { get; set; }
-    public string billing_address_line2 { get; set; }
-    public string billing_city { get; set; }
-    public string billing_state { get; set; }
-    public string billing_statecode { get; set; }
-    public string billing_zip { get; set; }
-    public string billing_country { get; set; }
-    public string billing_mobile { get; set; }
-    public string delivery_address_line1 { get; set; }
-    public string delivery_address_line2 { get; set; }
-    public string delivery_city { get; set; }
-    public string delivery_state { get; set; }
-    public string delivery_statecode { get; set; }
-    public string delivery_zip { get; set; }
-    public string delivery_country { get; set; }
-    public string delivery_mobile { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DGSCustomerCreateRequest : IRequest<DGSCustomerCreateResponse>
+    {
+        public string mobile { get; set; }
+        public string name { get; set; }
+        public string email { get; set; }
+        public string pan_number { get; set; }
+        public string billing_address_line1 { get; set; }
+        public string billing_address_line2 { get; set; }
+        public string billing_city { get; set; }
+        public string billing_state { get; set; }
+        public string billing_statecode { get; set; }
+        public string billing_zip { get; set; }
+        public string billing_country { get; set; }
+        public string billing_mobile { get; set; }
+        public string delivery_address_line1 { get; set; }
+        public string delivery_address_line2 { get; set; }
+        public string delivery_city { get; set; }
+        public string delivery_state { get; set; }
+        public string delivery_statecode { get; set; }
+        public string delivery_zip { get; set; }
+        public string delivery_country { get; set; }
+        public string delivery_mobile { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

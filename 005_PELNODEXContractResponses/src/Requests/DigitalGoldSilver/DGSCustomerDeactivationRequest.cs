@@ -1,12 +1,15 @@
-/* Gold/silver customer deactivation; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver customer deactivation request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class DGSCustomerDeactivationRequest : IRequest<DGSCustomerDeactivationResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DGSCustomerDeactivationRequest : IRequest<DGSCustomerDeactivationResponse>
+    {
+        public string customer_id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

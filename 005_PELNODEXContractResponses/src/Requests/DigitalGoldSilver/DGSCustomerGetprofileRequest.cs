@@ -1,12 +1,15 @@
-/* Gold/silver customer profile by mobile; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver profile-by-mobile request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class DGSCustomerGetprofileRequest : IRequest<DGSCustomerGetprofileResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string mobile { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class DGSCustomerGetprofileRequest : IRequest<DGSCustomerGetprofileResponse>
+    {
+        public string mobile { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

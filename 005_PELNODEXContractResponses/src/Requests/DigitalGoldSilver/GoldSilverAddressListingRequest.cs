@@ -1,12 +1,15 @@
-/* Gold/silver address listing; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver address listing request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class GoldSilverAddressListingRequest : IRequest<GoldSilverAddressListingResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class GoldSilverAddressListingRequest : IRequest<GoldSilverAddressListingResponse>
+    {
+        public string customer_id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,12 +1,15 @@
-/* Gold/silver address deletion; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver address deletion request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class GoldSilverDeleteAddressRequest : IRequest<GoldSilverDeleteAddressResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string id { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class GoldSilverDeleteAddressRequest : IRequest<GoldSilverDeleteAddressResponse>
+    {
+        public string id { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

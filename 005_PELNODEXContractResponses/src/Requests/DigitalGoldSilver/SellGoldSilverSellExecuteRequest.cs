@@ -1,17 +1,20 @@
-/* Gold/silver sell execution; sent to the provider by DigitalGoldSilverRepository. */
+/*
+ * Gold/silver sell execution request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.DigitalGoldSilver;
 
-namespace PELNODEX.Contract.Requests.DigitalGoldSilver;
-
-public class SellGoldSilverSellExecuteRequest : IRequest<SellGoldSilverSellExecuteResponse>
+namespace PELNODEX.Contract.Requests.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string billing_address_id { get; set; }
-    public string customer_id { get; set; }
-    public string quote_id { get; set; }
-    public string stateresp { get; set; }
-    public string otp { get; set; }
-    public int tenantId { get; set; }
-    public int userId { get; set; }
+    public class SellGoldSilverSellExecuteRequest : IRequest<SellGoldSilverSellExecuteResponse>
+    {
+        public string refid { get; set; }
+        public string billing_address_id { get; set; }
+        public string customer_id { get; set; }
+        public string quote_id { get; set; }
+        public string stateresp { get; set; }
+        public string otp { get; set; }
+        public int tenantId { get; set; }
+        public int userId { get; set; }
+    }
 }

@@ -1,3 +1,6 @@
+/*
+ * Add-user request with ID and outlet details.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

@@ -1,3 +1,6 @@
+/*
+ * Distributor list request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

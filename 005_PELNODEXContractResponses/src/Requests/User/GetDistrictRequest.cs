@@ -1,3 +1,6 @@
+/*
+ * District list request for a state.
+ */
 using PELNODEX.Contract.Responses.BusBooking;
 using MediatR;
 

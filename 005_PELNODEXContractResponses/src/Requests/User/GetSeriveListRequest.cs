@@ -1,3 +1,6 @@
+/*
+ * Service list request for a user.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

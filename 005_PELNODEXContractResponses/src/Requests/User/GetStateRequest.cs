@@ -1,3 +1,6 @@
+/*
+ * State list request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

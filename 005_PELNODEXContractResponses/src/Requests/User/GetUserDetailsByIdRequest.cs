@@ -1,3 +1,6 @@
+/*
+ * User details lookup by UserId.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

@@ -1,3 +1,6 @@
+/*
+ * User list request for a tenant.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

@@ -1,3 +1,6 @@
+/*
+ * User outlet list request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

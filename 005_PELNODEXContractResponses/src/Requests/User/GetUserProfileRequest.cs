@@ -1,3 +1,6 @@
+/*
+ * User profile request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

@@ -1,3 +1,6 @@
+/*
+ * Basic user details lookup by UserId.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.User

@@ -1,3 +1,6 @@
+/*
+ * User transaction list request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

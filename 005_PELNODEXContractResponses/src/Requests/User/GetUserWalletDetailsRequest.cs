@@ -1,3 +1,6 @@
+/*
+ * User wallet balance request.
+ */
 using PELNODEX.Contract.Responses.User;
 using MediatR;
 

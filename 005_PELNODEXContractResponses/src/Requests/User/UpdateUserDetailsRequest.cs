@@ -1,3 +1,6 @@
+/*
+ * User details update request.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.User

@@ -1,3 +1,6 @@
+/*
+ * Basic user details returned to the caller.
+ */
 namespace PELNODEX.Contract.Requests.User
 {
     public class UserDto

@@ -1,3 +1,6 @@
+/*
+ * Login check by email and password.
+ */
 using MediatR;
 
 namespace PELNODEX.Contract.Requests.User

@@ -1,11 +1,15 @@
+/*
+ * Airtel CMS transaction enquiry request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.Wallet;
 
-namespace PELNODEX.Contract.Requests.Wallet;
-
-public class AirtelCMSTransactionEnquiryRequest : IRequest<AirtelCMSTransactionEnquiryResponse>
+namespace PELNODEX.Contract.Requests.Wallet
 {
-    public int TenantId { get; set; }
-    public int UserId { get; set; }
-    public string refid { get; set; }
+    public class AirtelCMSTransactionEnquiryRequest : IRequest<AirtelCMSTransactionEnquiryResponse>
+    {
+        public int TenantId { get; set; }
+        public int UserId { get; set; }
+        public string refid { get; set; }
+    }
 }

@@ -1,12 +1,16 @@
+/*
+ * Wallet refund transaction request for the provider.
+ */
 using MediatR;
 using PELNODEX.Contract.Responses.Wallet;
 
-namespace PELNODEX.Contract.Requests.Wallet;
-
-public class RefundTransactionRequest : IRequest<RefundTransactionResponse>
+namespace PELNODEX.Contract.Requests.Wallet
 {
-    public int TenantId { get; set; }
-    public int UserId { get; set; }
-    public string merchant_code { get; set; }
-    public string referenceid { get; set; }
+    public class RefundTransactionRequest : IRequest<RefundTransactionResponse>
+    {
+        public int TenantId { get; set; }
+        public int UserId { get; set; }
+        public string merchant_code { get; set; }
+        public string referenceid { get; set; }
+    }
 }

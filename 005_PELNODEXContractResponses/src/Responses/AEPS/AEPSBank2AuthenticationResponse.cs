@@ -1,10 +1,13 @@
-/* AEPS bank 2 authentication answer. Mapped from AEPSBank2AuthenticationEntities. */
-namespace PELNODEX.Contract.Responses.AEPS;
-
-public class AEPSBank2AuthenticationResponse
+/*
+ * AEPS bank 2 authentication answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.AEPS
 {
-    public int response_code { get; set; }
-    public bool status { get; set; }
-    public string message { get; set; }
-    public string errorcode { get; set; }
+    public class AEPSBank2AuthenticationResponse
+    {
+        public int response_code { get; set; }
+        public bool status { get; set; }
+        public string message { get; set; }
+        public string errorcode { get; set; }
+    }
 }

@@ -1,13 +1,16 @@
-/* AEPS bank 2 withdrawal status answer. Mapped from AEPSBank2CashWithdrawstatusEntities. */
-namespace PELNODEX.Contract.Responses.AEPS;
-
-public class AEPSBank2CashWithdrawstatusResponse
+/*
+ * AEPS bank 2 withdrawal status answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.AEPS
 {
-    public bool status { get; set; }
-    public int txnstatus { get; set; }
-    public string message { get; set; }
-    public int ackno { get; set; }
-    public int amount { get; set; }
-    public int bankrrn { get; set; }
-    public int response_code { get; set; }
+    public class AEPSBank2CashWithdrawstatusResponse
+    {
+        public bool status { get; set; }
+        public int txnstatus { get; set; }
+        public string message { get; set; }
+        public int ackno { get; set; }
+        public int amount { get; set; }
+        public int bankrrn { get; set; }
+        public int response_code { get; set; }
+    }
 }

@@ -1,9 +1,12 @@
-/* AEPS bank 2 merchant location update answer. Mapped from AEPSBank2MerchantLocationUpdateEntities. */
-namespace PELNODEX.Contract.Responses.AEPS;
-
-public class AEPSBank2MerchantLocationUpdateResponse
+/*
+ * AEPS merchant location update answer for the caller.
+ */
+namespace PELNODEX.Contract.Responses.AEPS
 {
-    public int response_code { get; set; }
-    public bool status { get; set; }
-    public string message { get; set; }
+    public class AEPSBank2MerchantLocationUpdateResponse
+    {
+        public int response_code { get; set; }
+        public bool status { get; set; }
+        public string message { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* AEPS bank 2 registration answer. Mapped from AEPSBank2RegistrationEntities. */
-namespace PELNODEX.Contract.Responses.AEPS;
-
-public class AEPSBank2RegistrationResponse
+/*
+ * AEPS bank 2 registration answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.AEPS
 {
-    public int response_code { get; set; }
-    public bool status { get; set; }
-    public string message { get; set; }
-    public string errorcode { get; set; }
+    public class AEPSBank2RegistrationResponse
+    {
+        public int response_code { get; set; }
+        public bool status { get; set; }
+        public string message { get; set; }
+        public string errorcode { get; set; }
+    }
 }

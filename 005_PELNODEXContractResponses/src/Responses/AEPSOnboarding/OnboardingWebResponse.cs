@@ -1,10 +1,13 @@
-/* AEPS web onboarding URL answer. Mapped from OnboardingWebEntities. */
-namespace PELNODEX.Contract.Responses.AEPSOnboarding;
-
-public class OnboardingWebResponse
+/*
+ * AEPS web onboarding URL answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.AEPSOnboarding
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string redirecturl { get; set; }
+    public class OnboardingWebResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string redirecturl { get; set; }
+    }
 }

@@ -1,3 +1,6 @@
+/*
+ * Request id and link in an account or card lead answer.
+ */
 namespace PELNODEX.Contract.Responses.Account
 {
     public class AccLeadDataResponse

@@ -1,3 +1,6 @@
+/*
+ * Account or credit card lead answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.Account
 {
     public class AccLeadResponse

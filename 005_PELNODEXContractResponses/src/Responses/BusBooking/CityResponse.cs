@@ -1,3 +1,6 @@
+/*
+ * A city in a returned bus source city answer.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class CityResponse

@@ -1,3 +1,6 @@
+/*
+ * The city list in a returned bus source city answer.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class DataResponse

@@ -1,3 +1,6 @@
+/*
+ * A district of a state, returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class DistrictResponse

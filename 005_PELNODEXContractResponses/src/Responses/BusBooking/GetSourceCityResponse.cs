@@ -1,3 +1,6 @@
+/*
+ * Returned bus source city answer, filtered by SearchText.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class GetSourceCityResponse

@@ -1,3 +1,6 @@
+/*
+ * Bus booking state list answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class GetStatesResponse

@@ -1,3 +1,6 @@
+/*
+ * A state in a returned bus booking state list.
+ */
 namespace PELNODEX.Contract.Responses.BusBooking
 {
     public class StateData

@@ -1,4 +1,6 @@
-/* A row of sp_GetCommission, read by Dapper. */
+/*
+ * A commission row from the database.
+ */
 namespace PELNODEX.Contract.Responses.Commission
 {
     public class CommissionResponse

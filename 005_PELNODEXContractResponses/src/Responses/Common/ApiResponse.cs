@@ -1,3 +1,6 @@
+/*
+ * Status flag and message returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.Common
 {
     public class ApiResponse

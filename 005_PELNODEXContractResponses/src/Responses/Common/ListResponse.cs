@@ -1,4 +1,6 @@
-/* Named only by MapListResponse; no code fills or reads it. */
+/*
+ * An empty list response that no code uses.
+ */
 namespace PELNODEX.Contract.Responses.Common
 {
     public class ListResponse

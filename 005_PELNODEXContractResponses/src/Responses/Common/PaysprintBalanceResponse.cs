@@ -1,7 +1,11 @@
-namespace PELNODEX.Contract.Responses.Common;
-
-public class PaysprintBalanceResponse
+/*
+ * Cash balance answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.Common
 {
-    public bool Status { get; set; }
-    public string CdWallet { get; set; }
+    public class PaysprintBalanceResponse
+    {
+        public bool Status { get; set; }
+        public string CdWallet { get; set; }
+    }
 }

@@ -1,4 +1,6 @@
-/* Mapped from TransactionEntities (MapTxnDetailResponse), member for member. */
+/*
+ * A transaction's details returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.Common
 {
     public class TransactionDetailsResponse

@@ -1,3 +1,6 @@
+/*
+ * Transaction id and refid of a returned credit card lead.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class CCLeadDataResponse

@@ -1,3 +1,6 @@
+/*
+ * Credit card lead generation answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class CCLeadGenerationResponse

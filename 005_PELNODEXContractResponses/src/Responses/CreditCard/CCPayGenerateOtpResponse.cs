@@ -1,3 +1,6 @@
+/*
+ * Credit card bill payment OTP answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class CCPayGenerateOtpResponse

@@ -1,3 +1,6 @@
+/*
+ * Credit card refund OTP answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class CCPaymentRefundOtpResponse

@@ -1,3 +1,6 @@
+/*
+ * Credit card payment status answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class CCPaymentStatusEnquiryResponse

@@ -1,3 +1,6 @@
+/*
+ * Transaction id and refid of a returned personal loan lead.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class PLLeadDataResponse

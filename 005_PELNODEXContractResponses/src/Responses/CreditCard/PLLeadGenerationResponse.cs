@@ -1,3 +1,6 @@
+/*
+ * Personal loan lead generation answer for the caller.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class PLLeadGenerationResponse

@@ -1,3 +1,6 @@
+/*
+ * The refid in a returned credit card payment status.
+ */
 namespace PELNODEX.Contract.Responses.CreditCard
 {
     public class StatusDataResponse

@@ -1,10 +1,13 @@
-/* Refund claim answer. Mapped from DMTClaimRefundEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTClaimRefundResponse
+/*
+ * Money transfer refund claim answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string ackno { get; set; }
+    public class DMTClaimRefundResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string ackno { get; set; }
+    }
 }

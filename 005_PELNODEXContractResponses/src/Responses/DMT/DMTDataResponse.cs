@@ -1,7 +1,10 @@
-/* Remitter data of a remitter lookup. Mapped from DMTDataEntity. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTDataResponse
+/*
+ * The remitter in a returned remitter lookup answer.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public string mobile { get; set; }
+    public class DMTDataResponse
+    {
+        public string mobile { get; set; }
+    }
 }

@@ -1,9 +1,12 @@
-/* Beneficiary deletion answer. Mapped from DMTDeleteBeneficiaryEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTDeleteBeneficiaryResponse
+/*
+ * Beneficiary deletion answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
+    public class DMTDeleteBeneficiaryResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
 }

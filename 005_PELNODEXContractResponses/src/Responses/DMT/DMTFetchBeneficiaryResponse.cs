@@ -1,10 +1,13 @@
-/* Beneficiary fetch answer; data carries the beneficiary data. Mapped from DMTFetchBeneficiaryEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTFetchBeneficiaryResponse
+/*
+ * Beneficiary fetch answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public FetchBeneficiaryResponse data { get; set; }
+    public class DMTFetchBeneficiaryResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public FetchBeneficiaryResponse data { get; set; }
+    }
 }

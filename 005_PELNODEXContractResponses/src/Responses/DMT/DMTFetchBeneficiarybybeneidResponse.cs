@@ -1,10 +1,13 @@
-/* Beneficiary-by-id fetch answer; data carries the beneficiary. Mapped from DMTFetchBeneficiarybybeneidEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTFetchBeneficiarybybeneidResponse
+/*
+ * Beneficiary-by-id fetch answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public DatumResponse data { get; set; }
+    public class DMTFetchBeneficiarybybeneidResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public DatumResponse data { get; set; }
+    }
 }

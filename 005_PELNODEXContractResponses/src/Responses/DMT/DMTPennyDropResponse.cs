@@ -1,11 +1,14 @@
-/* Beneficiary name verification (penny drop) answer. Mapped from DMTPennyDropEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTPennyDropResponse
+/*
+ * Penny drop verification answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string ackno { get; set; }
-    public string referenceid { get; set; }
+    public class DMTPennyDropResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string ackno { get; set; }
+        public string referenceid { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Remitter lookup answer; data carries the remitter. Mapped from DMTQueryRemitterEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTQueryRemitterResponse
+/*
+ * Remitter lookup answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public DMTDataResponse data { get; set; }
+    public class DMTQueryRemitterResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public DMTDataResponse data { get; set; }
+    }
 }

@@ -1,9 +1,12 @@
-/* Remitter Aadhaar verification answer. Mapped from DMTRemitterAadharVerifyEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTRemitterAadharVerifyResponse
+/*
+ * Remitter Aadhaar verification answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
+    public class DMTRemitterAadharVerifyResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
 }

@@ -1,11 +1,14 @@
-/* Money transfer answer. Mapped from DMTTransactionEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTTransactionResponse
+/*
+ * Money transfer answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string ackno { get; set; }
-    public string referenceid { get; set; }
+    public class DMTTransactionResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string ackno { get; set; }
+        public string referenceid { get; set; }
+    }
 }

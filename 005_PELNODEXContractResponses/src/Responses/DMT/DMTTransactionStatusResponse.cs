@@ -1,11 +1,14 @@
-/* Money transfer status answer. Mapped from DMTTransactionStatusEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTTransactionStatusResponse
+/*
+ * Money transfer status answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string ackno { get; set; }
-    public string referenceid { get; set; }
+    public class DMTTransactionStatusResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string ackno { get; set; }
+        public string referenceid { get; set; }
+    }
 }

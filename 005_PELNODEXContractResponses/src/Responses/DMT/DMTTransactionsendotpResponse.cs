@@ -1,10 +1,13 @@
-/* Transaction OTP answer. Mapped from DMTTransactionsendotpEntities. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DMTTransactionsendotpResponse
+/*
+ * Money transfer OTP answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public string stateresp { get; set; }
+    public class DMTTransactionsendotpResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public string stateresp { get; set; }
+    }
 }

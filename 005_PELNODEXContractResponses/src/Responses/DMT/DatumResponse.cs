@@ -1,8 +1,11 @@
-/* Beneficiary data of a fetch by beneficiary id. Mapped from DatumEntity. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class DatumResponse
+/*
+ * The beneficiary in a returned fetch-by-id answer.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public string mobile { get; set; }
-    public string beneid { get; set; }
+    public class DatumResponse
+    {
+        public string mobile { get; set; }
+        public string beneid { get; set; }
+    }
 }

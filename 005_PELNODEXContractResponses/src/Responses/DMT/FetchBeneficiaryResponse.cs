@@ -1,7 +1,10 @@
-/* Beneficiary data of a beneficiary fetch. Mapped from FetchBeneficiaryEntity. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class FetchBeneficiaryResponse
+/*
+ * The beneficiary in a returned beneficiary fetch answer.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public string mobile { get; set; }
+    public class FetchBeneficiaryResponse
+    {
+        public string mobile { get; set; }
+    }
 }

@@ -1,7 +1,10 @@
-/* Remitter data of a remitter registration. Mapped from RegisterDataEntity. */
-namespace PELNODEX.Contract.Responses.DMT;
-
-public class RegisterDataResponse
+/*
+ * The remitter in a returned remitter registration answer.
+ */
+namespace PELNODEX.Contract.Responses.DMT
 {
-    public string mobile { get; set; }
+    public class RegisterDataResponse
+    {
+        public string mobile { get; set; }
+    }
 }

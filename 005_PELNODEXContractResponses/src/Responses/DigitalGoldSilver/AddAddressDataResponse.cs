@@ -1,11 +1,14 @@
-/* A customer's listed billing and delivery addresses. Mapped from AddAddressDataEntity. */
+/*
+ * Addresses in a returned gold/silver address listing.
+ */
 using System.Collections.Generic;
 
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class AddAddressDataResponse
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
-    public List<BillAddressResponse> billing_address { get; set; }
-    public List<DelAddressResponse> delivery_address { get; set; }
+    public class AddAddressDataResponse
+    {
+        public string customer_id { get; set; }
+        public List<BillAddressResponse> billing_address { get; set; }
+        public List<DelAddressResponse> delivery_address { get; set; }
+    }
 }

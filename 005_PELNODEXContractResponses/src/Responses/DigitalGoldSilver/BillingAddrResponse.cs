@@ -1,15 +1,18 @@
-/* Billing address of a gold/silver profile update answer. Mapped from BillingAddrEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BillingAddrResponse
+/*
+ * Billing address in a returned gold/silver profile update.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string id { get; set; }
-    public string line1 { get; set; }
-    public string line2 { get; set; }
-    public string city { get; set; }
-    public string state { get; set; }
-    public string statecode { get; set; }
-    public string zip { get; set; }
-    public string country { get; set; }
-    public string mobile { get; set; }
+    public class BillingAddrResponse
+    {
+        public string id { get; set; }
+        public string line1 { get; set; }
+        public string line2 { get; set; }
+        public string city { get; set; }
+        public string state { get; set; }
+        public string statecode { get; set; }
+        public string zip { get; set; }
+        public string country { get; set; }
+        public string mobile { get; set; }
+    }
 }

@@ -1,15 +1,18 @@
-/* Billing address of a gold/silver customer profile. Mapped from BillingAddressEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BillingAddressResponse
+/*
+ * Billing address in a returned gold/silver profile.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string id { get; set; }
-    public string line1 { get; set; }
-    public string line2 { get; set; }
-    public string city { get; set; }
-    public string state { get; set; }
-    public string statecode { get; set; }
-    public string zip { get; set; }
-    public string country { get; set; }
-    public string mobile { get; set; }
+    public class BillingAddressResponse
+    {
+        public string id { get; set; }
+        public string line1 { get; set; }
+        public string line2 { get; set; }
+        public string city { get; set; }
+        public string state { get; set; }
+        public string statecode { get; set; }
+        public string zip { get; set; }
+        public string country { get; set; }
+        public string mobile { get; set; }
+    }
 }

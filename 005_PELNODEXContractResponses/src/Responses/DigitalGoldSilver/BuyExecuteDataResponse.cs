@@ -1,9 +1,12 @@
-/* Data of a gold/silver buy execution answer. Mapped from BuyExecuteDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BuyExecuteDataResponse
+/*
+ * Data in a returned gold/silver buy execution answer.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string customer_id { get; set; }
-    public string quote_id { get; set; }
+    public class BuyExecuteDataResponse
+    {
+        public string refid { get; set; }
+        public string customer_id { get; set; }
+        public string quote_id { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Gold/silver buy execution answer. Mapped from BuyGoldSilverBuyExecuteEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BuyGoldSilverBuyExecuteResponse
+/*
+ * Gold/silver buy execution answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public BuyExecuteDataResponse data { get; set; }
+    public class BuyGoldSilverBuyExecuteResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public BuyExecuteDataResponse data { get; set; }
+    }
 }

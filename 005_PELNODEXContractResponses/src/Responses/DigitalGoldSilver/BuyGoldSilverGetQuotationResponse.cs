@@ -1,10 +1,13 @@
-/* Gold/silver buy quotation answer. Mapped from BuyGoldSilverGetQuotationEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BuyGoldSilverGetQuotationResponse
+/*
+ * Gold/silver buy quotation answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public GetQuotationDataResponse data { get; set; }
+    public class BuyGoldSilverGetQuotationResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public GetQuotationDataResponse data { get; set; }
+    }
 }

@@ -1,9 +1,12 @@
-/* Gold/silver quote validation answer. Mapped from BuyGoldSilverValidateQuoteEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class BuyGoldSilverValidateQuoteResponse
+/*
+ * Gold/silver quote validation answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
+    public class BuyGoldSilverValidateQuoteResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
 }

@@ -1,7 +1,10 @@
-/* Customer of a gold/silver activation answer. Mapped from CustomerActivateEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class CustomerActivationResponse
+/*
+ * Customer in a returned gold/silver activation answer.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
+    public class CustomerActivationResponse
+    {
+        public string customer_id { get; set; }
+    }
 }

@@ -1,7 +1,10 @@
-/* Customer of a gold/silver deactivation answer. Mapped from CustomerDeactivateEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class CustomerDeactivateResponse
+/*
+ * Customer in a returned gold/silver deactivation answer.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
+    public class CustomerDeactivateResponse
+    {
+        public string customer_id { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Gold/silver customer creation answer; data carries the new customer. Mapped from DGSCustomerCreateEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class DGSCustomerCreateResponse
+/*
+ * Gold/silver customer creation answer for the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public CustomerCreateResponse data { get; set; }
+    public class DGSCustomerCreateResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public CustomerCreateResponse data { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Gold/silver customer profile update answer. Mapped from DGSCustomerUpdateProfileEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class DGSCustomerUpdateProfileResponse
+/*
+ * Gold/silver profile update answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public UpdateDataResponse data { get; set; }
+    public class DGSCustomerUpdateProfileResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public UpdateDataResponse data { get; set; }
+    }
 }

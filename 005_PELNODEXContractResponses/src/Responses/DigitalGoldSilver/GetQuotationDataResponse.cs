@@ -1,12 +1,15 @@
-/* Quote of a gold/silver buy quotation answer. Mapped from GetQuotationDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class GetQuotationDataResponse
+/*
+ * The quote in a returned gold/silver buy quotation.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string quote_id { get; set; }
-    public string customer_id { get; set; }
-    public string calculation_type { get; set; }
-    public decimal amount { get; set; }
-    public decimal quantity { get; set; }
-    public string metal_type { get; set; }
+    public class GetQuotationDataResponse
+    {
+        public string quote_id { get; set; }
+        public string customer_id { get; set; }
+        public string calculation_type { get; set; }
+        public decimal amount { get; set; }
+        public decimal quantity { get; set; }
+        public string metal_type { get; set; }
+    }
 }

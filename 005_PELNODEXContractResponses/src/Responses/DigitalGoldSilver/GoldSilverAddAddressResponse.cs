@@ -1,10 +1,13 @@
-/* Gold/silver address addition answer. Mapped from GoldSilverAddAddressEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class GoldSilverAddAddressResponse
+/*
+ * Gold/silver address addition answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public AddAddressResponse data { get; set; }
+    public class GoldSilverAddAddressResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public AddAddressResponse data { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Gold/silver address listing answer. Mapped from GoldSilverAddressListingEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class GoldSilverAddressListingResponse
+/*
+ * Gold/silver address listing answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public AddAddressDataResponse data { get; set; }
+    public class GoldSilverAddressListingResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public AddAddressDataResponse data { get; set; }
+    }
 }

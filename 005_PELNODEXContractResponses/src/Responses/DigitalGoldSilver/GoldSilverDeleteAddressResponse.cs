@@ -1,9 +1,12 @@
-/* Gold/silver address deletion answer. Mapped from GoldSilverDeleteAddressEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class GoldSilverDeleteAddressResponse
+/*
+ * Gold/silver address deletion answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
+    public class GoldSilverDeleteAddressResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
 }

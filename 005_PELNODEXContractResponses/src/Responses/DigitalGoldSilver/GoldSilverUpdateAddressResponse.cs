@@ -1,10 +1,13 @@
-/* Gold/silver address update answer. Mapped from GoldSilverUpdateAddressEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class GoldSilverUpdateAddressResponse
+/*
+ * Gold/silver address update answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public UpdateAddressResponse data { get; set; }
+    public class GoldSilverUpdateAddressResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public UpdateAddressResponse data { get; set; }
+    }
 }

@@ -1,9 +1,12 @@
-/* Data of a gold/silver sell execution answer. Mapped from SellExecuteDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class SellExecuteDataResponse
+/*
+ * Data in a returned gold/silver sell execution answer.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string customer_id { get; set; }
-    public string quote_id { get; set; }
+    public class SellExecuteDataResponse
+    {
+        public string refid { get; set; }
+        public string customer_id { get; set; }
+        public string quote_id { get; set; }
+    }
 }

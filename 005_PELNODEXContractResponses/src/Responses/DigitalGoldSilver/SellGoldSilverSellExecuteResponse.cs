@@ -1,10 +1,13 @@
-/* Gold/silver sell execution answer. Mapped from SellGoldSilverSellExecuteEntities. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class SellGoldSilverSellExecuteResponse
+/*
+ * Gold/silver sell execution answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public SellExecuteDataResponse data { get; set; }
+    public class SellGoldSilverSellExecuteResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public SellExecuteDataResponse data { get; set; }
+    }
 }

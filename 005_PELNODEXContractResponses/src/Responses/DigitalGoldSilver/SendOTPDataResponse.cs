@@ -1,10 +1,13 @@
-/* Data of a gold/silver buy OTP answer; stateresp goes back with the OTP. Mapped from SendOTPDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class SendOTPDataResponse
+/*
+ * Returned gold/silver OTP data; send stateresp with the OTP.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string refid { get; set; }
-    public string customer_id { get; set; }
-    public string quote_id { get; set; }
-    public string stateresp { get; set; }
+    public class SendOTPDataResponse
+    {
+        public string refid { get; set; }
+        public string customer_id { get; set; }
+        public string quote_id { get; set; }
+        public string stateresp { get; set; }
+    }
 }

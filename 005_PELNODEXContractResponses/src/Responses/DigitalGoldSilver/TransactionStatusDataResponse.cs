@@ -1,7 +1,10 @@
-/* Data of a gold/silver transaction status answer. Mapped from TransactionStatusDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class TransactionStatusDataResponse
+/*
+ * Data in a returned gold/silver transaction status.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string refid { get; set; }
+    public class TransactionStatusDataResponse
+    {
+        public string refid { get; set; }
+    }
 }

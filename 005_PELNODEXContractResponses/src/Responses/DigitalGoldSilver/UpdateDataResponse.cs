@@ -1,13 +1,16 @@
-/* Customer of a gold/silver profile update answer, with its addresses. Mapped from UpdateDataEntity. */
-namespace PELNODEX.Contract.Responses.DigitalGoldSilver;
-
-public class UpdateDataResponse
+/*
+ * The customer in a returned gold/silver profile update.
+ */
+namespace PELNODEX.Contract.Responses.DigitalGoldSilver
 {
-    public string customer_id { get; set; }
-    public string mobile { get; set; }
-    public string name { get; set; }
-    public string email { get; set; }
-    public string pan_number { get; set; }
-    public BillingAddrResponse billing_address { get; set; }
-    public DeliveryAddrResponse delivery_address { get; set; }
+    public class UpdateDataResponse
+    {
+        public string customer_id { get; set; }
+        public string mobile { get; set; }
+        public string name { get; set; }
+        public string email { get; set; }
+        public string pan_number { get; set; }
+        public BillingAddrResponse billing_address { get; set; }
+        public DeliveryAddrResponse delivery_address { get; set; }
+    }
 }

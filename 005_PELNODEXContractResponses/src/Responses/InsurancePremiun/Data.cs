@@ -1,8 +1,11 @@
-/* Payment of an insurance premium status answer. Mapped from Data. */
-namespace PELNODEX.Contract.Responses.InsurancePremiun;
-
-public class Data
+/*
+ * Payment in a returned insurance premium status answer.
+ */
+namespace PELNODEX.Contract.Responses.InsurancePremiun
 {
-    public string referenceid { get; set; }
-    public string ackno { get; set; }
+    public class Data
+    {
+        public string referenceid { get; set; }
+        public string ackno { get; set; }
+    }
 }

@@ -1,10 +1,13 @@
-/* Insurance premium bill fetch answer; bill_fetch carries the bill. Mapped from InsuranceBillDetailsEntities. */
-namespace PELNODEX.Contract.Responses.InsurancePremiun;
-
-public class GetBillDetailsResponse
+/*
+ * Insurance premium bill fetch answer for the caller.
+ */
+namespace PELNODEX.Contract.Responses.InsurancePremiun
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public BillFetch bill_fetch { get; set; }
+    public class GetBillDetailsResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public BillFetch bill_fetch { get; set; }
+    }
 }

@@ -1,3 +1,6 @@
+/*
+ * An operator in a returned recharge operator list.
+ */
 namespace PELNODEX.Contract.Responses.Recharge
 {
     public class OperatorDataResponse

@@ -1,3 +1,6 @@
+/*
+ * Recharge operator list answer returned to the caller.
+ */
 using System.Collections.Generic;
 
 namespace PELNODEX.Contract.Responses.Recharge

@@ -1,3 +1,6 @@
+/*
+ * Add-user answer with a message and the new UserID.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class AddUserInfoResponse

@@ -1,3 +1,6 @@
+/*
+ * A distributor returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetDistributorResponse

@@ -1,3 +1,6 @@
+/*
+ * A service in a user's service list.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetServiceListResponse

@@ -1,3 +1,6 @@
+/*
+ * A user in a tenant's user list.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetUserDetailResponse

@@ -1,3 +1,6 @@
+/*
+ * A user's full details, looked up by id.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetUserDetailsByIdResponse

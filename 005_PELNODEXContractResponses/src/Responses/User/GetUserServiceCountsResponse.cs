@@ -1,3 +1,6 @@
+/*
+ * A service name and its count for a user.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetUserServiceCountsResponse

@@ -1,3 +1,6 @@
+/*
+ * A user transaction returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetUserTrasactionDetailsResponse

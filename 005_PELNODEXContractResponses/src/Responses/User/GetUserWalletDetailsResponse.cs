@@ -1,3 +1,6 @@
+/*
+ * A user's wallet balance returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class GetUserWalletDetailsResponse

@@ -1,3 +1,6 @@
+/*
+ * A state in the returned state list.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class StateResponse

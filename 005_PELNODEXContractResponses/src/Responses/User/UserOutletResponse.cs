@@ -1,3 +1,6 @@
+/*
+ * A user outlet returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class UserOutletResponse

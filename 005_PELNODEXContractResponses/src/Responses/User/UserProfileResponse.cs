@@ -1,3 +1,6 @@
+/*
+ * A user's profile with role name.
+ */
 namespace PELNODEX.Contract.Responses.User
 {
     public class UserProfileResponse

@@ -1,3 +1,6 @@
+/*
+ * Operator and circle in a returned HLR check answer.
+ */
 namespace PELNODEX.Contract.Responses.Utilities
 {
     public class HLRInfo

@@ -1,3 +1,6 @@
+/*
+ * Recharge answer returned to the caller.
+ */
 namespace PELNODEX.Contract.Responses.Utilities
 {
     /// <summary>Read with System.Text.Json: member names are the provider's exact JSON keys.</summary>

@@ -1,8 +1,12 @@
-namespace PELNODEX.Contract.Responses.Wallet;
-
-public class AgentRegistrationResponse
+/*
+ * Wallet agent registration answer returned to the caller.
+ */
+namespace PELNODEX.Contract.Responses.Wallet
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
+    public class AgentRegistrationResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+    }
 }

@@ -1,9 +1,13 @@
-namespace PELNODEX.Contract.Responses.Wallet;
-
-public class AirtelCMSTransactionEnquiryResponse
+/*
+ * Airtel CMS transaction enquiry answer for the caller.
+ */
+namespace PELNODEX.Contract.Responses.Wallet
 {
-    public bool status { get; set; }
-    public int response_code { get; set; }
-    public string message { get; set; }
-    public StatusEnqResponse data { get; set; }
+    public class AirtelCMSTransactionEnquiryResponse
+    {
+        public bool status { get; set; }
+        public int response_code { get; set; }
+        public string message { get; set; }
+        public StatusEnqResponse data { get; set; }
+    }
 }

@@ -1,7 +1,11 @@
-namespace PELNODEX.Contract.Responses.Wallet;
-
-public class RefundTransResponse
+/*
+ * Data in a returned wallet refund transaction answer.
+ */
+namespace PELNODEX.Contract.Responses.Wallet
 {
-    public string referenceid { get; set; }
-    public string merchant_code { get; set; }
+    public class RefundTransResponse
+    {
+        public string referenceid { get; set; }
+        public string merchant_code { get; set; }
+    }
 }

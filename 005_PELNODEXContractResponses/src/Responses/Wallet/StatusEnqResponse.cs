@@ -1,6 +1,10 @@
-namespace PELNODEX.Contract.Responses.Wallet;
-
-public class StatusEnqResponse
+/*
+ * The refid in a returned CMS status enquiry answer.
+ */
+namespace PELNODEX.Contract.Responses.Wallet
 {
-    public string refid { get; set; }
+    public class StatusEnqResponse
+    {
+        public string refid { get; set; }
+    }
 }
