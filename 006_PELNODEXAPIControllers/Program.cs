@@ -17,6 +17,9 @@ if (!string.IsNullOrEmpty(builder.Configuration.GetConnectionString("StandIn")))
     builder.Services.AddTransient<IDatabaseConnection, StandInDatabaseConnection>();
 }
 
+ThirdParty.AES.cryptKey = builder.Configuration["AES:CryptKey"];
+ThirdParty.AES.init_Vector = builder.Configuration["AES:InitVector"];
+
 var app = builder.Build();
 
 app.MapControllers();

@@ -25,8 +25,8 @@ namespace PELNODEX.API.Controllers
         }
 
 
-        [HttpGet("UserDetails/{EmailId}/{Password}")]
-        public async Task<IActionResult> GetUserById(string EmailId, string Password)
+        [HttpGet("UserDetails/{EmailId}")]
+        public async Task<IActionResult> GetUserById(string EmailId, [FromHeader] string Password)
         {
             var response = await _mediator.Send(new GetUserRequest { UserEmail = EmailId, Password = Password });
             return Ok(response);
@@ -45,7 +45,8 @@ namespace PELNODEX.API.Controllers
             }
             catch (Exception ex)
             {
-                return StatusCode(500, new { message = "Internal server error", error = ex.Message });
+                _logger.LogError(ex, "An error occurred while validating user: {Email}", request.UserEmail);
+                return StatusCode(500, new { message = "Internal server error" });
             }
         }
 

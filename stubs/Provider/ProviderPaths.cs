@@ -80,7 +80,7 @@ namespace PELNODEX.Stubs.Provider
                 NumericAckNo(a);
                 a.Root["txnstatus"] = 1;
                 a.Root["amount"] = a.N("amount", 100, 10000);
-                a.Root["bankrrn"] = a.N("rrn", 100_000_000, int.MaxValue);
+                a.Root["bankrrn"] = a.N("rrn", 100_000_000_000, 1_000_000_000_000);
             },
             ["aeps/authcashwithdraw/index"] = a =>
             {

@@ -1,3 +1,5 @@
+using MediatR;
+using Microsoft.Extensions.DependencyInjection;
 using PELNODEX.Contract.Requests.Accounts;
 using PELNODEX.Contract.Responses.Account;
 
@@ -41,6 +43,25 @@ namespace PELNODEX.Tests
             var ex = await Assert.ThrowsAsync<Exception>(() => api.Send(new IndusIndAccountRequest { UserId = 1, TenantId = 1, type = "3" }));
 
             Assert.IsType<ArgumentException>(ex.InnerException);
+        }
+
+        [Fact]
+        public async Task Lead_requests_store_the_partners_refusal_that_has_no_data()
+        {
+            using var refusing = api.ProviderRefusing();
+            using var scope = refusing.Services.CreateScope();
+            var mediator = scope.ServiceProvider.GetRequiredService<IMediator>();
+            var before = Convert.ToInt64(await ApiFactory.Scalar("SELECT IFNULL(MAX(ID), 0) FROM LeadTransaction"));
+
+            var answers = new[]
+            {
+                await mediator.Send(new CCLeadRequest { UserId = 2, TenantId = 1 }),
+                await mediator.Send(new IndusIndAccountRequest { UserId = 1, TenantId = 1, type = "1" }),
+                await mediator.Send(new RBLAccountRequest { UserId = 3, TenantId = 1 }),
+            };
+
+            Assert.All(answers, a => Assert.False(a.status));
+            Assert.Equal(3L, Convert.ToInt64(await ApiFactory.Scalar("SELECT COUNT(*) FROM LeadTransaction WHERE ID > @before AND Status = 'False' AND Message = 'No such path'", new { before })));
         }
 
         [Fact]

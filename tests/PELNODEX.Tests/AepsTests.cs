@@ -100,7 +100,7 @@ namespace PELNODEX.Tests
             var result = await api.Send(new AEPSBank2CashWithdrawstatusRequest { userId = 2, tenantId = 1 });
 
             Assert.Equal(1, result.txnstatus);
-            Assert.True(result.ackno > 0 && result.bankrrn > 0);
+            Assert.True(result.ackno > 0 && result.bankrrn > 99_999_999_999);
             await Logged(before, "aeps/aepsquery/query", 2, 1);
         }
 
@@ -174,7 +174,7 @@ namespace PELNODEX.Tests
                 { merchantcode = "MACT3304", aadhaar = "999941057058", piddata = Pid, dob = "1990-01-01", is_casa = "0", userId = 2, tenantId = 1 });
 
             Assert.True(result.status);
-            var request = await Logged(before, "onboard/onboard/getonboardstatus", 2, 1);
+            var request = await Logged(before, "onboard/onboard/merchant_activation", 2, 1);
             Assert.Contains("\"merchantcode\":\"MACT3304\"", request);
             Assert.DoesNotContain("BASE64PID", request);
         }

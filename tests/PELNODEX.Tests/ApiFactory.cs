@@ -21,6 +21,10 @@ namespace PELNODEX.Tests
         public WebApplicationFactory<Program> WithSetting(string key, string value) => WithWebHostBuilder(b =>
             b.ConfigureAppConfiguration((_, c) => c.AddInMemoryCollection(new Dictionary<string, string> { [key] = value })));
 
+        /// <summary>The app with a provider link ending in "/": the provider stand-in answers every call 404 {"status": false} with no data.</summary>
+        public WebApplicationFactory<Program> ProviderRefusing() =>
+            WithSetting("ThirdPartyEndpoints:APILink", Environment.GetEnvironmentVariable("ThirdPartyEndpoints__APILink") + "/");
+
         public static async Task<object> Scalar(string sql, object parameters = null)
         {
             await using var connection = new MySqlConnection(Environment.GetEnvironmentVariable("ConnectionStrings__StandIn"));

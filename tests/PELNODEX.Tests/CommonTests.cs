@@ -27,6 +27,19 @@ namespace PELNODEX.Tests
         }
 
         [Fact]
+        public async Task SendEmail_puts_the_patients_markup_in_the_mails_as_text()
+        {
+            var name = "Patient " + Guid.NewGuid().ToString("N")[..8];
+            var appointment = new { PatientName = name, PatientEmail = "patient@example.org", CustomMessage = "<a href=\"https://x.example\">Pay here</a>" };
+
+            await api.CreateClient().PostAsJsonAsync("/api/Common/sendEmail", appointment);
+
+            var mails = Directory.GetFiles(Environment.GetEnvironmentVariable("PELNODEX_MAIL_DIR")).Select(File.ReadAllText).Where(m => m.Contains(name)).ToList();
+            Assert.Equal(2, mails.Count);
+            Assert.All(mails, m => Assert.Contains("&lt;a href=&quot;https://x.example&quot;&gt;Pay here&lt;/a&gt;", m));
+        }
+
+        [Fact]
         public async Task SendEmail_answers_500_when_the_mail_server_refuses()
         {
             using var refused = api.WithSetting("SMTP:Port", "1");

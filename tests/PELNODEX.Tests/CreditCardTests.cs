@@ -23,6 +23,10 @@ namespace PELNODEX.Tests
         private static Task<object> Logged(string endpoint, string value) => ApiFactory.Scalar(
             "SELECT COUNT(*) FROM APILogs WHERE Endpoint = @endpoint AND Request LIKE @r", new { endpoint, r = $"%\"{value}\"%" });
 
+        private static async Task<long> Holding(string endpoint, string part, string value) => Convert.ToInt64(await ApiFactory.Scalar(
+            "SELECT COUNT(*) FROM APILogs WHERE Endpoint = @endpoint AND CONCAT_WS('|', Request, ThirdPartyRequest) LIKE @p AND CONCAT_WS('|', Request, ThirdPartyRequest) LIKE @v",
+            new { endpoint, p = $"%{part}%", v = $"%{value}%" }));
+
         private static object Lead(string name) => new
         {
             userId = 1, tenantId = 1, name, mobile_no = 9800000001L, state = "Maharashtra", customer_type = "Salaried", email = "lead@example.org",
@@ -45,6 +49,22 @@ namespace PELNODEX.Tests
                 await ApiFactory.Scalar($"SELECT TransactionId FROM {table} WHERE Refid = @refid AND Status = 'Success'", new { refid }));
         }
 
+        [Theory]
+        [InlineData("CreditCardLeadGeneration", "CCLeadTransaction")]
+        [InlineData("PersonalLoanLeadGeneration", "PLLeadTransaction")]
+        public async Task Lead_generation_stores_a_refusal_and_answers_500_when_the_service_is_unreachable(string action, string table)
+        {
+            var name = Fresh("Lead ");
+            using var refusing = api.ProviderRefusing();
+
+            var answer = await refusing.CreateClient().PostAsJsonAsync("/api/CreditCard/" + action, Lead(name));
+
+            Assert.False((await answer.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("status").GetBoolean());
+            Assert.Equal("Failed", await ApiFactory.Scalar($"SELECT Status FROM {table} WHERE Name = @name", new { name }));
+            using var down = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
+            Assert.Equal(HttpStatusCode.InternalServerError, (await down.CreateClient().PostAsJsonAsync("/api/CreditCard/" + action, Lead(name))).StatusCode);
+        }
+
         [Fact]
         public async Task CreditCardPaymetGenerateOtp_sends_the_payment()
         {
@@ -56,6 +76,7 @@ namespace PELNODEX.Tests
             });
 
             Assert.Equal(1L, await Logged("cc-payment/ccpayment/generateotp", refid));
+            Assert.Equal(1L, await Holding("cc-payment/ccpayment/generateotp", refid, "\"XXXXXXXXXXXX1111\""));
         }
 
         private static object Bill(string card, decimal amount) => new
@@ -80,6 +101,22 @@ namespace PELNODEX.Tests
             Assert.Equal(1L, await ApiFactory.Scalar("SELECT COUNT(*) FROM Transactions WHERE ReferenceID = @txnId AND TransactionType = 5", new { txnId }));
             Assert.Contains(answer.GetProperty("ackno").GetString(), (string)await ApiFactory.Scalar(
                 "SELECT l.ThirdPartyResponse FROM APILogs l JOIN CCPaymentTransaction c ON c.APILogID = l.LogID WHERE c.ReferenceId = @txnId", new { txnId }));
+            Assert.Equal(0L, await Holding("cc-payment/ccpayment/paybill", "", card));
+            Assert.Equal(2L, await Holding("cc-payment/ccpayment/paybill", txnId, "\"otp\":null"));
+        }
+
+        [Fact]
+        public async Task CCPaymentPayBill_refunds_the_wallet_when_the_provider_refuses_the_payment()
+        {
+            using var refusing = api.ProviderRefusing();
+            var card = Fresh("43333333");
+            var before = await ApiFactory.Wallet(1);
+
+            var answer = await refusing.CreateClient().PostAsJsonAsync("/api/CreditCard/CCPaymentPayBill", Bill(card, 25m));
+
+            Assert.False((await answer.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("status").GetBoolean());
+            Assert.Equal("Failed", await ApiFactory.Scalar("SELECT Status FROM CCPaymentTransaction WHERE CardNumber = @card", new { card }));
+            Assert.Equal(before, await ApiFactory.Wallet(1));
         }
 
         [Fact]
@@ -92,6 +129,9 @@ namespace PELNODEX.Tests
 
             Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             Assert.Equal("FAILED", await ApiFactory.Scalar("SELECT Status FROM CCPaymentTransaction WHERE CardNumber = @card", new { card }));
+            var txnId = (string)await ApiFactory.Scalar("SELECT ReferenceId FROM CCPaymentTransaction WHERE CardNumber = @card", new { card });
+            Assert.Equal(0m, await ApiFactory.Scalar("SELECT SUM(Amount) FROM CompanyWalletTransaction WHERE ReferenceId = @txnId", new { txnId }));
+            Assert.Equal(0m, await ApiFactory.Scalar("SELECT SUM(IF(TxnType = 'DEBIT', -Amount, Amount)) FROM WalletLedger WHERE TxnID = @txnId", new { txnId }));
         }
 
         [Fact]
@@ -118,6 +158,7 @@ namespace PELNODEX.Tests
         {
             var refid = Fresh("CR");
             var answer = await Post("CCPaymentClaimRefund", new { userId = 1, tenantId = 1, ackno = "700100201", refid, otp = "123456" });
+            Assert.Equal(0L, await Holding("cc-payment/ccpayment/claimrefund", refid, "123456"));
 
             Assert.Equal("Success: cc-payment/ccpayment/claimrefund", answer.GetProperty("message").GetString());
             Assert.Equal(1L, await ApiFactory.Scalar("SELECT COUNT(*) FROM Transactions WHERE ReferenceID = @refid AND TransactionType = 5", new { refid }));

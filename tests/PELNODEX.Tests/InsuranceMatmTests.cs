@@ -65,19 +65,34 @@ namespace PELNODEX.Tests
         }
 
         [Fact]
-        public async Task PayInsurancePremiumBill_marks_the_payment_failed_when_the_provider_is_unreachable()
+        public async Task PayInsurancePremiumBill_marks_the_payment_failed_and_refunds_when_the_provider_is_unreachable()
         {
             var canumber = FreshCa();
-            var before = await ApiFactory.Wallet(1);
+            var (before, companyBefore) = (await ApiFactory.Wallet(1), await Company());
             using var unreachable = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
 
             var response = await unreachable.CreateClient().PostAsJsonAsync("/api/InsurancePremium/PayInsurancePremiumBill", Bill(canumber, 1, 300m));
 
-            Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
             Assert.Equal("FAILED", await Row("Status", canumber));
             Assert.Equal(0m, await Row("PaidAmount", canumber));
             Assert.Equal(0m, await Commission(canumber));
-            Assert.Equal(-300m, await ApiFactory.Wallet(1) - before); // debited before the provider call (kept as the code does it)
+            Assert.Equal((before, companyBefore), (await ApiFactory.Wallet(1), await Company()));
+        }
+
+        [Fact]
+        public async Task PayInsurancePremiumBill_refunds_and_pays_no_commission_when_the_provider_refuses()
+        {
+            var canumber = FreshCa();
+            var (before, companyBefore) = (await ApiFactory.Wallet(1), await Company());
+            using var refusing = api.ProviderRefusing();
+
+            var response = await refusing.CreateClient().PostAsJsonAsync("/api/InsurancePremium/PayInsurancePremiumBill", Bill(canumber, 1, 400m));
+
+            Assert.False((bool)JsonNode.Parse(await response.Content.ReadAsStringAsync())["status"]);
+            Assert.Equal("Failed", await Row("Status", canumber));
+            Assert.Equal(0m, await Commission(canumber));
+            Assert.Equal((before, companyBefore), (await ApiFactory.Wallet(1), await Company()));
         }
 
         [Fact]

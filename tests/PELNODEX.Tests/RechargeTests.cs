@@ -94,16 +94,32 @@ namespace PELNODEX.Tests
         }
 
         [Fact]
-        public async Task DoRecharge_marks_the_recharge_failed_when_the_provider_cannot_be_reached()
+        public async Task DoRecharge_marks_the_recharge_failed_and_refunds_when_the_provider_cannot_be_reached()
         {
             using var offline = api.WithSetting("ThirdPartyEndpoints:APILink", "http://127.0.0.1:1/");
             var canumber = FreshNumber();
+            var before = await ApiFactory.Wallet(1);
 
             using var scope = offline.Services.CreateScope();
-            var result = await scope.ServiceProvider.GetRequiredService<IMediator>().Send(new DoRechargeRequest { userId = 1, tenantId = 1, type = "mobile", operatorId = 2, canumber = canumber, amount = 10 });
+            await Assert.ThrowsAnyAsync<HttpRequestException>(() => scope.ServiceProvider.GetRequiredService<IMediator>().Send(new DoRechargeRequest { userId = 1, tenantId = 1, type = "mobile", operatorId = 2, canumber = canumber, amount = 10 }));
 
-            Assert.Null(result);
             Assert.Equal("FAILED", await ApiFactory.Scalar("SELECT Status FROM RechargeTransaction WHERE CaNumber = @c", new { c = canumber.ToString() }));
+            Assert.Equal(before, await ApiFactory.Wallet(1));
+        }
+
+        [Fact]
+        public async Task DoRecharge_refunds_and_pays_no_commission_when_the_provider_refuses()
+        {
+            using var refusing = api.ProviderRefusing();
+            var canumber = FreshNumber();
+            var before = await ApiFactory.Wallet(1);
+
+            using var scope = refusing.Services.CreateScope();
+            var result = await scope.ServiceProvider.GetRequiredService<IMediator>().Send(new DoRechargeRequest { userId = 1, tenantId = 1, type = "mobile", operatorId = 2, canumber = canumber, amount = 60 });
+
+            Assert.False(result.status);
+            Assert.Equal("Failed", await ApiFactory.Scalar("SELECT Status FROM RechargeTransaction WHERE CaNumber = @c", new { c = canumber.ToString() }));
+            Assert.Equal(before, await ApiFactory.Wallet(1));
         }
 
         [Fact]

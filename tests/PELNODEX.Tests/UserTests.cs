@@ -23,10 +23,17 @@ namespace PELNODEX.Tests
             return (await response.Content.ReadFromJsonAsync<AddUserInfoResponse>()).UserID;
         }
 
+        private Task<HttpResponseMessage> UserDetails(string email, string password)
+        {
+            var client = api.CreateClient();
+            client.DefaultRequestHeaders.Add("Password", password);
+            return client.GetAsync("/api/User/UserDetails/" + email);
+        }
+
         [Fact]
         public async Task UserDetails_returns_the_user_matching_the_credentials()
         {
-            var user = await Get<UserDetailResponse>("UserDetails/vikram.shah@sample.example/Vikram@123");
+            var user = await (await UserDetails("vikram.shah@sample.example", "Vikram@123")).Content.ReadFromJsonAsync<UserDetailResponse>();
 
             Assert.Equal((2, "Vikram Shah", "Distributor", 1), (user.Token, user.Name, user.Role, user.TenantId));
         }
@@ -34,13 +41,14 @@ namespace PELNODEX.Tests
         [Fact]
         public async Task UserDetails_answers_an_empty_body_for_a_wrong_password()
         {
-            var response = await api.CreateClient().GetAsync("/api/User/UserDetails/vikram.shah@sample.example/Vikram@124");
+            var response = await UserDetails("vikram.shah@sample.example", "Vikram@124");
 
-            Assert.Empty(await response.Content.ReadAsStringAsync());
+            Assert.Equal(HttpStatusCode.NoContent, response.StatusCode);
         }
 
         [Theory]
         [InlineData("demo.user@sample.example", "PASSWORD_PLACEHOLDER", HttpStatusCode.OK)]
+        [InlineData("vikram.shah@sample.example", "Vikram@123", HttpStatusCode.OK)]
         [InlineData("demo.user@sample.example", "Wrong@1", HttpStatusCode.Unauthorized)]
         [InlineData("nobody@sample.example", "PASSWORD_PLACEHOLDER", HttpStatusCode.Unauthorized)]
         public async Task ValidateUser_accepts_only_the_known_credentials(string email, string password, HttpStatusCode expected)
@@ -48,6 +56,17 @@ namespace PELNODEX.Tests
             var response = await api.CreateClient().PostAsJsonAsync("/api/User/ValidateUser", new ValidateUserRequest { UserEmail = email, Password = password });
 
             Assert.Equal(expected, response.StatusCode);
+        }
+
+        [Fact]
+        public async Task ValidateUser_answers_500_without_the_error_text_when_the_database_is_down()
+        {
+            using var down = api.WithSetting("ConnectionStrings:StandIn", "Server=127.0.0.1;Port=1;User ID=root;Database=Dev");
+
+            var response = await down.CreateClient().PostAsJsonAsync("/api/User/ValidateUser", new ValidateUserRequest { UserEmail = "demo.user@sample.example", Password = "PASSWORD_PLACEHOLDER" });
+
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.Equal("{\"message\":\"Internal server error\"}", await response.Content.ReadAsStringAsync());
         }
 
         [Fact]

@@ -46,6 +46,7 @@ namespace PELNODEX.Tests
 
             Assert.Equal(refid, (string)answer["data"]["refid"]);
             Assert.Equal("https://shop.example/back", (string)answer["data"]["redirect_url"]);
+            Assert.Equal(1, await LogRows("wallet-money/agent/generate_url", 1, 1, $"\"refid\":\"{refid}\""));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 /*
- * Withdrawal status response. ackno, amount, bankrrn and txnstatus are ints, so non-numeric or
- * out-of-range JSON values make Newtonsoft deserialization throw.
+ * Withdrawal status response. ackno, amount and txnstatus are ints and bankrrn (twelve digits)
+ * a long, so non-numeric or out-of-range JSON values make Newtonsoft deserialization throw.
  */
 namespace PELNODEX.Repository.Entities;
 
@@ -11,6 +11,6 @@ public class AEPSBank2CashWithdrawstatusEntities
     public string message { get; set; }
     public int ackno { get; set; }
     public int amount {  get; set; }
-    public int bankrrn {  get; set; }
+    public long bankrrn {  get; set; }
     public int response_code {  get; set; }
 }

@@ -78,7 +78,7 @@ namespace PELNODEX.Repository.Repositories
 
             };
 
-            _endPointName = "onboard/onboard/getonboardstatus";
+            _endPointName = "onboard/onboard/merchant_activation";
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             OnboardingMerchantActivationEntities _onboardMerchantActivationEntities = JsonConvert.DeserializeObject<OnboardingMerchantActivationEntities>(_responseBody);

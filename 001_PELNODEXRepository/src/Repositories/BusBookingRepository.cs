@@ -106,7 +106,7 @@ namespace PELNODEX.Repository.Repositories
         {
             var payload = new { };
             var response = new StatesEntities();
-            var connection = _dbConnection.CreateConnection();
+            using var connection = _dbConnection.CreateConnection();
             string StoredProceduresName = "SP_GetStatesData";
             var StateData = new {
 

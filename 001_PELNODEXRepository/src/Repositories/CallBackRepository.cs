@@ -14,7 +14,7 @@ namespace PELNODEX.Repository.Repositories
         }
         public async Task LogRechargeCallback(RechargeCallbackRequest request)
         {
-            var connection = _dbConnection.CreateConnection();
+            using var connection = _dbConnection.CreateConnection();
             string StoreProcedure = @"INSERT INTO RechargeCallbackLog 
                     (EventType, Operator, CANumber, Amount, AckNo, ReferenceId, Status, OperatorId, Message)
                     VALUES (@Event, @Operator, @CANumber, @Amount, @AckNo, @ReferenceId, @Status, @OperatorId, @Message)";
@@ -35,7 +35,7 @@ namespace PELNODEX.Repository.Repositories
 
         public async Task UpdateRechargeStatus(RechargeCallbackRequest request)
         {
-            var connection = _dbConnection.CreateConnection();
+            using var connection = _dbConnection.CreateConnection();
             string StoreProcedure = @"UPDATE RechargeTransaction
                     SET Status = @Status, 
                         AckNo = @AckNo, 

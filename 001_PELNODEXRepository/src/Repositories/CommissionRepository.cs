@@ -41,7 +41,7 @@ namespace PELNODEX.Repository.Repositories
         public async Task PayCommissionAsync(string serviceCode, int userId, string txnId, decimal amount, string createdBy)
         {
             using var connection = _dbConnection.CreateConnection();
-            await connection.ExecuteAsync("Dev.sp_TxnWithCommission", new {ServiceCode=serviceCode,UserId=userId,TxnID=txnId,Amt=amount }, commandType: CommandType.StoredProcedure);
+            await connection.ExecuteAsync("Dev.sp_TxnWithCommission", new {ServiceCode=serviceCode,UserId=userId,TxnID=txnId,Amt=amount,CreatedBy=createdBy }, commandType: CommandType.StoredProcedure);
         }
     }
 }

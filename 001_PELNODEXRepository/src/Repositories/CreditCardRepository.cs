@@ -8,6 +8,7 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System.Data;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 
 namespace PELNODEX.Repository.Repositories
@@ -51,7 +52,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var ccPayGenerateOtpEntities = JsonConvert.DeserializeObject<CCPayGenerateOtpEntities>(apiResponse);
-            var requestBody = JsonSerializer.Serialize(payload);
+            var requestBody = JsonSerializer.Serialize(payload with { card_number = Regex.Replace(payload.card_number ?? "", @"\d(?=\d{4})", "X") });
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPayGenerateOtpRequest.tenantId, _endPointName!, _apiLink!, requestBody, apiResponse, response, ccPayGenerateOtpRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
             return ccPayGenerateOtpEntities;
@@ -78,7 +79,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentPayBillEntities = JsonConvert.DeserializeObject<CCPaymentPayBillEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload);
+            var requestBody = JsonSerializer.Serialize(payload with { card_number = Regex.Replace(payload.card_number ?? "", @"\d(?=\d{4})", "X"), otp = (string)null });
 
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPaymentPayBillRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentPayBillRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
@@ -144,7 +145,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentClaimRefundEntities = JsonConvert.DeserializeObject<CCPaymentClaimRefundEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload);
+            var requestBody = JsonSerializer.Serialize(payload with { otp = (string)null });
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPaymentClaimRefundRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentClaimRefundRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
             // Call the save transaction method.

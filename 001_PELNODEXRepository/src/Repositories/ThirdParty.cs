@@ -19,10 +19,11 @@ namespace PELNODEX.Repository.Repositories
     public static class ThirdParty
     {
         private static readonly Random random;
+        private static readonly HttpClient client = new HttpClient();
 
         static ThirdParty()
         {
-            random = new Random();
+            random = Random.Shared;
         }
 
         public static async Task<HttpResponseMessage> ThirdPartyResponse(object payload, string endPointName, CancellationToken cancellationToken, string api_Link)
@@ -30,8 +31,7 @@ namespace PELNODEX.Repository.Repositories
             string apiUrl = api_Link + endPointName;
 
             var payloadJson = System.Text.Json.JsonSerializer.Serialize(payload);
-            var client = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, apiUrl);
+            using var request = new HttpRequestMessage(HttpMethod.Post, apiUrl);
 
             request.Content = new StringContent(payloadJson, System.Text.Encoding.UTF8, "application/json");
             string tokenValue = Token.GenerateToken();
@@ -126,7 +126,7 @@ namespace PELNODEX.Repository.Repositories
 
             using (var connection = _dbConnection.CreateConnection())
             {
-                LogID = await connection.ExecuteAsync(_insertAPILogSP, parameters1, commandType: CommandType.StoredProcedure);
+                LogID = await connection.ExecuteScalarAsync<int>(_insertAPILogSP, parameters1, commandType: CommandType.StoredProcedure);
 
             }
             return LogID;
@@ -155,8 +155,9 @@ namespace PELNODEX.Repository.Repositories
         {
 
 
-            private const string cryptKey = "CRYPT_KEY_16CHAR";
-            private const string init_Vector = "INIT_VECTOR_16CH";
+            // Set at start from the AES:CryptKey and AES:InitVector settings.
+            public static string cryptKey;
+            public static string init_Vector;
 
             public static string CryptAESIn(string textToCrypt)
             {
@@ -222,7 +223,7 @@ namespace PELNODEX.Repository.Repositories
                 }
                 catch (CryptographicException ex)
                 {
-                    return "A Cryptographic error occurred: {0} " + ex.Message;
+                    throw new CryptographicException("A Cryptographic error occurred: " + ex.Message, ex);
                 }
             }
 

@@ -101,7 +101,7 @@ namespace PELNODEX.Repository.Repositories
             {
                 await connection.ExecuteAsync(
                     "Dev.sp_UpdateUserWallet",
-                    new { userId, amount, txnType, txnId, purpose, status },
+                    new { userId, amount, txnType, txnId, purpose, status, createdBy },
                     commandType: CommandType.StoredProcedure
                 );
             }

@@ -118,9 +118,10 @@ namespace PELNODEX.Repository.Repositories
 
         public async Task<string> GetUserStatus(string useremailId, string password)
         {
-            if (useremailId == "demo.user@sample.example")
+            using var connection = CreateConnection();
+            if (await connection.ExecuteScalarAsync<int>("SELECT COUNT(1) FROM Dev.Users WHERE Email = @useremailId", new { useremailId }) > 0)
             {
-                if (password == "PASSWORD_PLACEHOLDER")
+                if (await GetUserDetailsAsync(useremailId, password, 0, CancellationToken.None) != null)
                 {
                     return "User Logged";
                 }

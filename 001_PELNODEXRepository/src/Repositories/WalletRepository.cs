@@ -59,7 +59,7 @@ public class WalletRepository : BaseRepository, IWalletRepository
         };
         // The path is relative and goes to ThirdPartyResponse separately from _apiLink. The same
         // pair is later passed to SaveLogAsync.
-        _endPointName = "wallet-money/agent/add";
+        _endPointName = "wallet-money/agent/generate_url";
 
         var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
         // The body is read once into a string because it is needed twice: once for deserialization

@@ -77,7 +77,7 @@ namespace PELNODEX.Handlers.Handlers.Account
 
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, response, message, status, statusCode,request.UserId.ToString());
 
-                await _accountRepository.UpdateLeadGenTxnAsync(request.UserId, merchantCode, accResponse.data.request_id, accResponse.data.link, accResponse.message, accResponse.status.ToString());
+                await _accountRepository.UpdateLeadGenTxnAsync(request.UserId, merchantCode, accResponse.data?.request_id, accResponse.data?.link, accResponse.message, accResponse.status.ToString());
 
                 return accResponse;
             }

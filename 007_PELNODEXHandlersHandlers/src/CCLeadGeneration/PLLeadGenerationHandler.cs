@@ -94,7 +94,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
 
 
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, pLLeadPayment, ccLeadStatus, status, responseCode, request.userId.ToString());
-                await _creditCardRepository.UpdatePLLeadAsync(refid, status, request.mobile_no,response.data.transactionid, request.merchantcode, request.userId.ToString());
+                await _creditCardRepository.UpdatePLLeadAsync(refid, status, request.mobile_no,response.data?.transactionid ?? 0, request.merchantcode, request.userId.ToString());
 
 
                 return response!;
@@ -108,7 +108,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, pLLeadPayment, ex.ToString(), "FAILED", responseCode, request.userId.ToString());
 
   
-                return response!;
+                throw;
             }
         }
     }

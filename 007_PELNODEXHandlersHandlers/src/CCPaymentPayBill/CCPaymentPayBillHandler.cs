@@ -8,6 +8,7 @@ using MediatR;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
@@ -35,6 +36,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
             string cCPayemntBill = string.Empty;
             string status = string.Empty;
             string ccPaymentStatus = string.Empty;
+            bool refundDue = false;
 
             var serviceType = TransactionEnums.CREDIT_CARD_PAYMENT;
 
@@ -45,7 +47,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                 request.tenantId,
                 request.name,
                 request.mobile,
-                request.card_number,
+                card_number = Regex.Replace(request.card_number ?? "", @"\d(?=\d{4})", "X"),
                 request.amount,
                 request.remarks,
                 request.network,
@@ -87,6 +89,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                    "CreditCardPayment",
                    request.userId.ToString()
                );
+                refundDue = true;
 
                 var entity = await _icreditCardRepository.GetCCPaymentPayBillAsync(request, txnId, cancellationToken);
                 CCPaymentPayBillResponse response = _mapper.Map<CCPaymentPayBillResponse>(entity);
@@ -96,8 +99,9 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
 
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, JsonSerializer.Serialize(response), ccPaymentStatus, status, responseCode, request.userId.ToString());
 
-                await _icreditCardRepository.UpdateCreditCardPaymentAsync(txnId, status, ccPaymentStatus, response.ackno.ToString(), Convert.ToDecimal(request.amount), request.userId.ToString());
+                await _icreditCardRepository.UpdateCreditCardPaymentAsync(txnId, status, ccPaymentStatus, response.ackno, Convert.ToDecimal(request.amount), request.userId.ToString());
 
+                refundDue = !response.status;
                 return response!;
             }
 
@@ -118,6 +122,15 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, "", ex.ToString(), "FAILED", responseCode, request.userId.ToString());
 
                 throw new Exception("An error occurred while processing the payment.", ex);
+            }
+            finally
+            {
+                // Refund the User Wallet and reverse the Company Wallet credit
+                if (refundDue)
+                {
+                    await _txnRepository.UpdateUserWalletAsync(request.userId, Convert.ToDecimal(request.amount), "CREDIT", txnId, "Credit Card Payment Refund", "Refunded", request.userId.ToString());
+                    await _txnRepository.SyncCompanyWalletAsync(Convert.ToDecimal(request.amount), "DEBIT", txnId, "CreditCardPaymentRefund", request.userId.ToString());
+                }
             }
 
         }

@@ -2,6 +2,7 @@ using PELNODEX.Contract.Requests.Common;
 using PELNODEX.Repository.Interfaces;
 using MediatR;
 using System;
+using System.Net;
 using System.Net.Mail;
 using System.Threading.Tasks;
 
@@ -35,13 +36,13 @@ namespace PELNODEX.Handlers.Handlers.Common
             <p>A new appointment has been booked through the application. Below are the details:</p>
             <p><strong>Patient Details:</strong></p>
             <ul>
-                <li><strong>Name:</strong> {request.PatientName}</li>
-                <li><strong>Email:</strong> {request.PatientEmail}</li>
-                <li><strong>Phone:</strong> {request.PatientPhone}</li>
-                <li><strong>Location:</strong> {request.PatientLocation}</li>
-                <li><strong>Date:</strong> {request.AppointmentDate}</li>
-                <li><strong>Time:</strong> {request.AppointmentTime}</li>
-                <li><strong>Message:</strong> {request.CustomMessage}</li>
+                <li><strong>Name:</strong> {WebUtility.HtmlEncode(request.PatientName)}</li>
+                <li><strong>Email:</strong> {WebUtility.HtmlEncode(request.PatientEmail)}</li>
+                <li><strong>Phone:</strong> {WebUtility.HtmlEncode(request.PatientPhone)}</li>
+                <li><strong>Location:</strong> {WebUtility.HtmlEncode(request.PatientLocation)}</li>
+                <li><strong>Date:</strong> {WebUtility.HtmlEncode(request.AppointmentDate)}</li>
+                <li><strong>Time:</strong> {WebUtility.HtmlEncode(request.AppointmentTime)}</li>
+                <li><strong>Message:</strong> {WebUtility.HtmlEncode(request.CustomMessage)}</li>
             </ul>
             <p>Please review the details and confirm the appointment.</p>
             <p>Best Regards,</p>
@@ -51,16 +52,16 @@ namespace PELNODEX.Handlers.Handlers.Common
         private string PtConfirmation(SendClinicEmailRequest request)
         {
             return $@"
-            <p>Dear {request.PatientName},</p>
+            <p>Dear {WebUtility.HtmlEncode(request.PatientName)},</p>
             <p>Thank you for booking an appointment with <strong>Sunleaf Health Practice</strong>. We have received your appointment request, and our team will review it shortly. Below are your appointment details:</p>
             <ul>
-                <li><strong>Name:</strong> {request.PatientName}</li>
-                <li><strong>Email:</strong> {request.PatientEmail}</li>
-                <li><strong>Phone:</strong> {request.PatientPhone}</li>
-                <li><strong>Location:</strong> {request.PatientLocation}</li>
-                <li><strong>Date:</strong> {request.AppointmentDate}</li>
-                <li><strong>Time:</strong> {request.AppointmentTime}</li>
-                <li><strong>Message:</strong> {request.CustomMessage}</li>
+                <li><strong>Name:</strong> {WebUtility.HtmlEncode(request.PatientName)}</li>
+                <li><strong>Email:</strong> {WebUtility.HtmlEncode(request.PatientEmail)}</li>
+                <li><strong>Phone:</strong> {WebUtility.HtmlEncode(request.PatientPhone)}</li>
+                <li><strong>Location:</strong> {WebUtility.HtmlEncode(request.PatientLocation)}</li>
+                <li><strong>Date:</strong> {WebUtility.HtmlEncode(request.AppointmentDate)}</li>
+                <li><strong>Time:</strong> {WebUtility.HtmlEncode(request.AppointmentTime)}</li>
+                <li><strong>Message:</strong> {WebUtility.HtmlEncode(request.CustomMessage)}</li>
             </ul>
             <p>Our team will contact you soon for confirmation. If you have any questions, feel free to reach out to us.</p>
             <p>Best Regards,</p>

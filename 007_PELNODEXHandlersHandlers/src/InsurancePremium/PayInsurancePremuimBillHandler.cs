@@ -38,6 +38,7 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
 
             var _txnType = TransactionEnums.INSURANCE_PAYMENT;
             PayInsuranceBillResponse insuranceResponseData = null;
+            bool refundDue = false;
             var txnId = TxnIdGenerator.GenerateTxnId(request.userId, _txnType);
             var requestPayload = new {
                 canumber = request.canumber,
@@ -75,6 +76,7 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
 
                 await _txnRepository.UpdateUserWalletAsync(request.userId, request.amount, "DEBIT", txnId, "InsurancePayment Initiated", "Initiated", request.userId.ToString());
                 await _txnRepository.SyncCompanyWalletAsync(request.amount, "CREDIT", txnId, "InsurancePayment", request.userId.ToString());
+                refundDue = true;
 
 
                 var insurancePaymentResponse= await _insurancePremiumRepository.PayInsurancePremiumBillAsync(request, txnId,
@@ -88,14 +90,16 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
     
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId,requestBody,insurancePayment,logMessage,insuranceResponseData.status.ToString(),responseCode,request.userId.ToString());
 
-                await _insurancePremiumRepository.UpdateInsurancePaymentAsync(txnId, status, insuranceResponseData.status.ToString(),insuranceResponseData.ackno.ToString(), request.amount, request.userId.ToString());
-                await _commissionRepository.PayCommissionAsync(
-                _txnType.ToString(),
-                request.userId,
-                txnId,
-                request.bill_fetch.billnetamount,
-                request.userId.ToString()
-                  );
+                await _insurancePremiumRepository.UpdateInsurancePaymentAsync(txnId, status, insuranceResponseData.status.ToString(),insuranceResponseData.ackno, request.amount, request.userId.ToString());
+                refundDue = !insurancePaymentResponse.IsSuccessStatusCode;
+                if (!refundDue)
+                    await _commissionRepository.PayCommissionAsync(
+                    _txnType.ToString(),
+                    request.userId,
+                    txnId,
+                    request.bill_fetch.billnetamount,
+                    request.userId.ToString()
+                      );
 
 
                 return insuranceResponseData;
@@ -107,7 +111,13 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
                     txnId, "FAILED",ex.Message,null,  0, request.userId.ToString());
 
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId,requestBody,insurancePayment,ex.ToString(),"FAILED",responseCode,request.userId.ToString());
-                return insuranceResponseData;
+                throw;
+            }
+            finally {
+                if (refundDue) {
+                    await _txnRepository.UpdateUserWalletAsync(request.userId, request.amount, "CREDIT", txnId, "InsurancePayment Refund", "Refunded", request.userId.ToString());
+                    await _txnRepository.SyncCompanyWalletAsync(request.amount, "DEBIT", txnId, "InsurancePayment Refund", request.userId.ToString());
+                }
             }
         }
 

@@ -39,6 +39,7 @@ namespace PELNODEX.Handlers.Handlers.Utilities
             string status = string.Empty;
             string rechargeStatus = string.Empty;
             RechargeResponse rechargeResponseResult = null;
+            bool refundDue = false;
 
             // Map string type to enum
             TransactionEnums _txnType = request.type.ToLower() switch
@@ -73,6 +74,7 @@ namespace PELNODEX.Handlers.Handlers.Utilities
                                 request.userId.ToString());
                 //Credit Company Wallet
                 await _txnRepository.SyncCompanyWalletAsync(request.amount, "CREDIT", txnId, "Recharge", request.userId.ToString());
+                refundDue = true;
                 // Call Recharge
                 rechargeResponse = await _rechargeRepository.DoRecharge(request.userId, request.tenantId, request.type, request.operatorId,
                     request.canumber, request.amount, txnId, cancellationToken);
@@ -85,12 +87,14 @@ namespace PELNODEX.Handlers.Handlers.Utilities
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId,requestBody,recharge,rechargeStatus,status,responseCode,request.userId.ToString());
                 // Update Recharge Transaction
                 await _rechargeRepository.UpdateRechargeTransactionAsync(txnId,status, rechargeStatus,
-                    request.operatorId.ToString(), rechargeResponseResult.ackno.ToString(), request.userId.ToString());
+                    request.operatorId.ToString(), rechargeResponseResult.ackno, request.userId.ToString());
                 //Transaction entities update
                 await _txnRepository.SaveTransactionAsync( request.userId,request.tenantId, transactionId, _txnType, apiLogId, 
                     rechargeResponseResult.refid,request.canumber.ToString(), request.amount, status );
-                //Pay Commission
-                await _commissionRepository.PayCommissionAsync(_txnType.ToString(),request.userId,txnId,request.amount, request.userId.ToString());
+                //Pay Commission on success; a failed recharge is refunded below
+                refundDue = !rechargeResponse.IsSuccessStatusCode;
+                if (!refundDue)
+                    await _commissionRepository.PayCommissionAsync(_txnType.ToString(),request.userId,txnId,request.amount, request.userId.ToString());
                 return rechargeResponseResult;
             }
             catch (Exception ex)
@@ -98,7 +102,16 @@ namespace PELNODEX.Handlers.Handlers.Utilities
                 _logger.LogError(ex, "Recharge failed");
                 await _rechargeRepository.UpdateRechargeTransactionAsync(txnId, "FAILED", ex.Message, null , null,request.userId.ToString());
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, recharge,ex.ToString(),"FAILED", responseCode,request.userId.ToString());
-                return rechargeResponseResult;
+                throw;
+            }
+            finally
+            {
+                //Refund agent Wallet and reverse the Company Wallet credit
+                if (refundDue)
+                {
+                    await _txnRepository.UpdateUserWalletAsync(request.userId, request.amount, "CREDIT", txnId, "Recharge Refund", "Refunded", request.userId.ToString());
+                    await _txnRepository.SyncCompanyWalletAsync(request.amount, "DEBIT", txnId, "Recharge Refund", request.userId.ToString());
+                }
             }
         }
     }

@@ -173,7 +173,8 @@ BEGIN
   WHERE c.ServiceCode = ServiceCode AND c.Role = Role;
 END //
 
-CREATE PROCEDURE sp_TxnWithCommission(IN ServiceCode VARCHAR(50), IN UserId INT, IN TxnID VARCHAR(100), IN Amt DECIMAL(18,2))
+CREATE PROCEDURE sp_TxnWithCommission(IN ServiceCode VARCHAR(50), IN UserId INT, IN TxnID VARCHAR(100), IN Amt DECIMAL(18,2),
+  IN CreatedBy VARCHAR(50))
 proc: BEGIN
   DECLARE v_role INT; DECLARE v_type VARCHAR(20); DECLARE v_value, v_comm DECIMAL(18,2);
   SET v_role = (SELECT u.RoleID FROM Users u WHERE u.UserID = UserId);
@@ -181,21 +182,21 @@ proc: BEGIN
   SET v_value = (SELECT c.CommissionValue FROM Commissions c WHERE c.ServiceCode = ServiceCode AND c.Role = v_role AND c.IsActive = 1);
   IF v_type IS NULL THEN LEAVE proc; END IF;
   SET v_comm = ROUND(IF(UPPER(v_type) IN ('PERCENTAGE', 'PERCENT', '%'), IFNULL(Amt, 0) * v_value / 100, v_value), 2);
-  INSERT INTO CommissionTransactions (ServiceCode, UserID, RoleID, TxnID, TxnAmount, CommissionType, CommissionValue, CommissionAmount)
-  VALUES (ServiceCode, UserId, v_role, TxnID, Amt, v_type, v_value, v_comm);
-  CALL sp_UpdateUserWallet(UserId, v_comm, 'CREDIT', TxnID, CONCAT('Commission ', ServiceCode), 'Success');
+  INSERT INTO CommissionTransactions (ServiceCode, UserID, RoleID, TxnID, TxnAmount, CommissionType, CommissionValue, CommissionAmount, CreatedBy)
+  VALUES (ServiceCode, UserId, v_role, TxnID, Amt, v_type, v_value, v_comm, CreatedBy);
+  CALL sp_UpdateUserWallet(UserId, v_comm, 'CREDIT', TxnID, CONCAT('Commission ', ServiceCode), 'Success', CreatedBy);
 END //
 
 -- Wallets: user wallet debit/credit with ledger row; company wallet rows (signed amounts).
 CREATE PROCEDURE sp_UpdateUserWallet(IN userId INT, IN amount DECIMAL(18,2), IN txnType VARCHAR(10), IN txnId VARCHAR(100),
-  IN purpose VARCHAR(200), IN status VARCHAR(50))
+  IN purpose VARCHAR(200), IN status VARCHAR(50), IN createdBy VARCHAR(50))
 BEGIN
   DECLARE v_delta DECIMAL(18,2) DEFAULT IF(UPPER(txnType) = 'DEBIT', -IFNULL(amount, 0), IFNULL(amount, 0));
   INSERT INTO UserWallets (UserID, TenantID, Balance)
   SELECT u.UserID, u.TenantID, v_delta FROM Users u WHERE u.UserID = userId
   ON DUPLICATE KEY UPDATE Balance = UserWallets.Balance + v_delta, UpdatedOn = NOW();
-  INSERT INTO WalletLedger (UserID, TxnType, Amount, TxnID, Purpose, Status, ClosingBalance)
-  SELECT w.UserID, UPPER(txnType), IFNULL(amount, 0), txnId, purpose, status, w.Balance FROM UserWallets w WHERE w.UserID = userId;
+  INSERT INTO WalletLedger (UserID, TxnType, Amount, TxnID, Purpose, Status, ClosingBalance, CreatedBy)
+  SELECT w.UserID, UPPER(txnType), IFNULL(amount, 0), txnId, purpose, status, w.Balance, createdBy FROM UserWallets w WHERE w.UserID = userId;
 END //
 
 CREATE PROCEDURE sp_CompanyWalletSync(IN amount DECIMAL(18,2), IN txnType VARCHAR(10), IN refId VARCHAR(100), IN purpose VARCHAR(200),

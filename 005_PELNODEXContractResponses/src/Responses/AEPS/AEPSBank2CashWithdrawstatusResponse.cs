@@ -10,7 +10,7 @@ namespace PELNODEX.Contract.Responses.AEPS
         public string message { get; set; }
         public int ackno { get; set; }
         public int amount { get; set; }
-        public int bankrrn { get; set; }
+        public long bankrrn { get; set; }
         public int response_code { get; set; }
     }
 }
