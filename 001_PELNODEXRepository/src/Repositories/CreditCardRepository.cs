@@ -8,7 +8,6 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using System.Data;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using JsonSerializer = System.Text.Json.JsonSerializer;
 
 namespace PELNODEX.Repository.Repositories
@@ -52,7 +51,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var ccPayGenerateOtpEntities = JsonConvert.DeserializeObject<CCPayGenerateOtpEntities>(apiResponse);
-            var requestBody = JsonSerializer.Serialize(payload with { card_number = Regex.Replace(payload.card_number ?? "", @"\d(?=\d{4})", "X") });
+            var requestBody = JsonSerializer.Serialize(payload with { card_number = ThirdParty.MaskCardNumber(payload.card_number) });
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPayGenerateOtpRequest.tenantId, _endPointName!, _apiLink!, requestBody, apiResponse, response, ccPayGenerateOtpRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
             return ccPayGenerateOtpEntities;
@@ -79,7 +78,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentPayBillEntities = JsonConvert.DeserializeObject<CCPaymentPayBillEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload with { card_number = Regex.Replace(payload.card_number ?? "", @"\d(?=\d{4})", "X"), otp = (string)null });
+            var requestBody = JsonSerializer.Serialize(payload with { card_number = ThirdParty.MaskCardNumber(payload.card_number), otp = (string)null });
 
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPaymentPayBillRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentPayBillRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -137,6 +138,12 @@ namespace PELNODEX.Repository.Repositories
 
 
 
+
+        // A card number as logs may hold it: every digit but the last four replaced by X.
+        public static string MaskCardNumber(string cardNumber)
+        {
+            return Regex.Replace(cardNumber ?? "", @"\d(?=\d{4})", "X");
+        }
 
         public static string ReferenceGenerator()
         {

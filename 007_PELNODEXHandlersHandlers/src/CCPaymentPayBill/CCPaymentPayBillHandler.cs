@@ -2,13 +2,13 @@ using AutoMapper;
 using PELNODEX.Contract.Requests.CreditCard;
 using PELNODEX.Contract.Responses.CreditCard;
 using PELNODEX.Repository.Interfaces;
+using PELNODEX.Repository.Repositories;
 using PELNODEX.Shared;
 using PELNODEX.Shared.Configurations;
 using MediatR;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Text.Json;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
@@ -47,7 +47,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
                 request.tenantId,
                 request.name,
                 request.mobile,
-                card_number = Regex.Replace(request.card_number ?? "", @"\d(?=\d{4})", "X"),
+                card_number = ThirdParty.MaskCardNumber(request.card_number),
                 request.amount,
                 request.remarks,
                 request.network,
