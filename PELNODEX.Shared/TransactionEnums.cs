@@ -4,7 +4,7 @@ namespace PELNODEX.Shared
     /// Numbering starts at 1, so default(TransactionEnums) is 0, matches no member and gets the
     /// "OT" code; inserting members shifts later numbers.
     /// </summary>
-    public  enum TransactionEnums
+    public enum TransactionEnums
     {
         AEPS=1,
         MATM,

@@ -16,9 +16,9 @@ namespace PELNODEX.Shared.Configurations
             var timestamp = DateTime.Now.ToString("yyMMddHHmm");
             // Four hex characters give 65,536 values, so two references for one user, service and
             // minute can coincide; uniqueness is not guaranteed.
-            var randomedge = Guid.NewGuid().ToString("N").Substring(0, 4).ToUpper();
+            var randomSuffix = Guid.NewGuid().ToString("N").Substring(0, 4).ToUpper();
             var serviceAbbreviation = GetServiceCodeAbbreviation(serviceType);
-            return $"T{userId}{serviceAbbreviation}{timestamp}{randomedge}";
+            return $"T{userId}{serviceAbbreviation}{timestamp}{randomSuffix}";
         }
 
 
