@@ -28,7 +28,7 @@ namespace PELNODEX.API.Controllers
             }
             else
             {
-                return StatusCode(500, "Failed to send email.");
+                return StatusCode(StatusCodes.Status500InternalServerError, "Failed to send email.");
             }
 
         }

@@ -46,7 +46,7 @@ namespace PELNODEX.API.Controllers
             catch (Exception ex)
             {
                 _logger.LogError(ex, "An error occurred while validating user: {Email}", request.UserEmail);
-                return StatusCode(500, new { message = "Internal server error" });
+                return StatusCode(StatusCodes.Status500InternalServerError, new { message = "Internal server error" });
             }
         }
 
