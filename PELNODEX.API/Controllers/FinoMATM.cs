@@ -18,7 +18,6 @@ namespace PELNODEX.API.Controllers
     public class FinoMATM : ControllerBase
     {
         private readonly IMediator _mediator;
-        private object _encryptionService;
 
         public FinoMATM(IMediator mediator)
         {
