@@ -27,7 +27,6 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
         {
             _creditCardRepository = icreditCardRepository;
             _mapper = mapper;
-            _mapper = mapper;
             _txnRepository = txnRepository;
             _commissionRepository = commissionRepository;
             _logger = logger;
@@ -40,7 +39,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
 
             int apiLogId = 0;
             int responseCode = 0;
-            string cCLeadPayment = string.Empty;
+            string leadResponseBody = string.Empty;
             string status = string.Empty;
             string ccLeadStatus = string.Empty;
 
@@ -83,17 +82,17 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
 
                await _creditCardRepository.InsertCCLeadAsync(request, TransactionEnums.CREDIT_CARD_LEAD, apiLogId, refid);
 
-                var CCLeadGeneration = await _creditCardRepository.CreditCardLeadGeneration(request, refid, cancellationToken);
-                cCLeadPayment = await CCLeadGeneration.Content.ReadAsStringAsync();   
+                var leadResponse = await _creditCardRepository.CreditCardLeadGeneration(request, refid, cancellationToken);
+                leadResponseBody = await leadResponse.Content.ReadAsStringAsync();   
 
-                responseCode = (int)CCLeadGeneration.StatusCode;
-                status = CCLeadGeneration.IsSuccessStatusCode ? "Success":"Failed";
-                ccLeadStatus = CCLeadGeneration.IsSuccessStatusCode ? "CCLeadGeneration Success" : "CCLeadGeneration Failed";
+                responseCode = (int)leadResponse.StatusCode;
+                status = leadResponse.IsSuccessStatusCode ? "Success":"Failed";
+                ccLeadStatus = leadResponse.IsSuccessStatusCode ? "CCLeadGeneration Success" : "CCLeadGeneration Failed";
 
-                response = JsonSerializer.Deserialize<CCLeadGenerationResponse>(cCLeadPayment)!;
+                response = JsonSerializer.Deserialize<CCLeadGenerationResponse>(leadResponseBody)!;
 
 
-                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, cCLeadPayment, ccLeadStatus, status, responseCode, request.userId.ToString());
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, leadResponseBody, ccLeadStatus, status, responseCode, request.userId.ToString());
                 await _creditCardRepository.UpdateCCLeadAsync(refid, status, request.mobile_no,response.data?.transactionid ?? 0, request.merchantcode, request.userId.ToString());
 
 
@@ -105,7 +104,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
             {
                 _logger.LogError(ex, "CCLeadGeneration failed");
 
-                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, cCLeadPayment, ex.ToString(), "FAILED", responseCode, request.userId.ToString());
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, leadResponseBody, ex.ToString(), "FAILED", responseCode, request.userId.ToString());
 
   
                 throw;

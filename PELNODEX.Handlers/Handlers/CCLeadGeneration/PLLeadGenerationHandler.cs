@@ -27,7 +27,6 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
         {
             _creditCardRepository = icreditCardRepository;
             _mapper = mapper;
-            _mapper = mapper;
             _txnRepository = txnRepository;
             _commissionRepository = commissionRepository;
             _logger = logger;
@@ -40,9 +39,9 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
 
             int apiLogId = 0;
             int responseCode = 0;
-            string pLLeadPayment = string.Empty;
+            string leadResponseBody = string.Empty;
             string status = string.Empty;
-            string ccLeadStatus = string.Empty;
+            string plLeadStatus = string.Empty;
 
             var serviceType = TransactionEnums.PERSONAL_LOAN_LEAD;
             PLLeadGenerationResponse? response = null;
@@ -83,17 +82,17 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
 
                await _creditCardRepository.InsertPLLeadAsync(request, TransactionEnums.PERSONAL_LOAN_LEAD, apiLogId, refid);
 
-                var PLLeadGeneration = await _creditCardRepository.PersonalLoanLeadGeneration(request, refid, cancellationToken);
-                pLLeadPayment = await PLLeadGeneration.Content.ReadAsStringAsync();   
+                var leadResponse = await _creditCardRepository.PersonalLoanLeadGeneration(request, refid, cancellationToken);
+                leadResponseBody = await leadResponse.Content.ReadAsStringAsync();   
 
-                responseCode = (int)PLLeadGeneration.StatusCode;
-                status = PLLeadGeneration.IsSuccessStatusCode ? "Success":"Failed";
-                ccLeadStatus = PLLeadGeneration.IsSuccessStatusCode ? "PLLeadGeneration Success" : "PLLeadGeneration Failed";
+                responseCode = (int)leadResponse.StatusCode;
+                status = leadResponse.IsSuccessStatusCode ? "Success":"Failed";
+                plLeadStatus = leadResponse.IsSuccessStatusCode ? "PLLeadGeneration Success" : "PLLeadGeneration Failed";
 
-                response = JsonSerializer.Deserialize<PLLeadGenerationResponse>(pLLeadPayment)!;
+                response = JsonSerializer.Deserialize<PLLeadGenerationResponse>(leadResponseBody)!;
 
 
-                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, pLLeadPayment, ccLeadStatus, status, responseCode, request.userId.ToString());
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, leadResponseBody, plLeadStatus, status, responseCode, request.userId.ToString());
                 await _creditCardRepository.UpdatePLLeadAsync(refid, status, request.mobile_no,response.data?.transactionid ?? 0, request.merchantcode, request.userId.ToString());
 
 
@@ -105,7 +104,7 @@ namespace PELNODEX.Handlers.Handlers.CCLeadGeneration
             {
                 _logger.LogError(ex, "PLLeadGeneration failed");
 
-                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, pLLeadPayment, ex.ToString(), "FAILED", responseCode, request.userId.ToString());
+                await _txnRepository.UpdateApiLogStatusAsync(apiLogId, requestBody, leadResponseBody, ex.ToString(), "FAILED", responseCode, request.userId.ToString());
 
   
                 throw;
