@@ -34,7 +34,7 @@ namespace PELNODEX.Handlers.Handlers.AEPS
 
                 using (var reader = new StringReader(request.Data))
                 {
-                    var fingerprintData = (FingerprintData)serializer.Deserialize(reader);
+                    serializer.Deserialize(reader);
 
                 }
 

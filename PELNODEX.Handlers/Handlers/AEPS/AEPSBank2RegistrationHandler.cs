@@ -35,7 +35,7 @@ namespace PELNODEX.Handlers.Handlers.AEPS
                      
                 using (StringReader reader = new StringReader(request.Data))
                 {
-                    FingerprintData deserializedData = (FingerprintData)serializer.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
+                    serializer.Deserialize(XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
                 }
 
                 var jsbody = JsonConvert.SerializeObject(request);

@@ -35,7 +35,6 @@ namespace PELNODEX.Handlers.Handlers.Account
         {
             int apiLogId = 0;
             int statusCode = 0;
-            string utmMerchentCode = string.Empty;
             string status = string.Empty;
             string message = string.Empty;
             string response = string.Empty;

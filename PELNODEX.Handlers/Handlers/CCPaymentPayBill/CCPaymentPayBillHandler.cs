@@ -33,7 +33,6 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
 
             int apiLogId = 0;
             int responseCode = 0;
-            string cCPayemntBill = string.Empty;
             string status = string.Empty;
             string ccPaymentStatus = string.Empty;
             bool refundDue = false;
