@@ -17,7 +17,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _insertAPILogSP;
         private readonly string _apiLink;
         private string _endPointName;
-        private string _endpoint;
 
         public AEPSOnboardingRepository(IConfiguration configuration, IDatabaseConnection databaseConnection)
           : base(databaseConnection)

@@ -18,7 +18,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _insertAPILogSP;
         private readonly string _apiLink;
         private string _endPointName;
-        private string _endpoint;
 
         public AEPSRepository(IConfiguration configuration, IDatabaseConnection databaseConnection)
           : base(databaseConnection)
@@ -37,7 +36,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/kyc/Twofactorkyc/registration";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2RegistrationEntities _aepsBank2RegistrationEntities = JsonConvert.DeserializeObject<AEPSBank2RegistrationEntities>(_responseBody);
@@ -54,7 +52,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/kyc/Twofactorkyc/authentication";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2AuthenticationEntities _aepsBank2AuthenticationEntities = JsonConvert.DeserializeObject<AEPSBank2AuthenticationEntities>(_responseBody);
@@ -71,7 +68,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/balanceenquiry/index";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2EnquiryEntities _aepsBank2EnquiryEntities = JsonConvert.DeserializeObject<AEPSBank2EnquiryEntities>(_responseBody);
@@ -88,7 +84,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/authcashwithdraw/index";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2WihdrawwithAuthencityEntities _aepsBank2WihdrawwithAuthencityEntities = JsonConvert.DeserializeObject<AEPSBank2WihdrawwithAuthencityEntities>(_responseBody);
@@ -105,7 +100,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/ministatement/index";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2MinistatementEntities _aepsBank2MinistatementEntities = JsonConvert.DeserializeObject<AEPSBank2MinistatementEntities>(_responseBody);
@@ -118,7 +112,6 @@ namespace PELNODEX.Repository.Repositories
         {
 
             _endPointName = "aeps/banklist/index";
-            _endpoint = _apiLink + _endPointName;
             var payload = new
             {
 
@@ -142,7 +135,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/aepsquery/query";
-            _endpoint = _apiLink + _endPointName;
             HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             string _responseBody = await _response.Content.ReadAsStringAsync();
             AEPSBank2CashWithdrawstatusEntities _aepsBank2CashWithdrawstatusEntities = JsonConvert.DeserializeObject<AEPSBank2CashWithdrawstatusEntities>(_responseBody);

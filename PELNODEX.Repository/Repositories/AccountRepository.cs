@@ -14,27 +14,18 @@ namespace PELNODEX.Repository.Repositories
         private readonly IDatabaseConnection _dbConnection;
         private readonly ILogger<AccountRepository> _logger;
         private readonly string _apiLink;
-        private readonly string _saveTxnSP;
-        private readonly string _insertAPILogSP;
-        private string _endPointName;
-        private string _endpoint;
-        private TransactionEnums _txnType;
 
         public AccountRepository(IConfiguration configuration, IDatabaseConnection databaseConnection, ILogger<AccountRepository> logger)
            : base(databaseConnection)
         {
             _dbConnection = databaseConnection;
             _apiLink = configuration["ThirdPartyEndpoints:APILink"];
-            _insertAPILogSP = configuration["StoredProcedures:InsertAPILog"];
-            _saveTxnSP = configuration["StoredProcedures:SaveTransaction"];
             _logger = logger;
         }
 
        
         public async Task<HttpResponseMessage> IndusIndAccountOpening(int userid, int tenantd, string merchantcode, string type, string _endPointName, CancellationToken cancellationToken)
         {
-            _endpoint = _apiLink + _endPointName;
-
             var payload = new
             {
                 merchantcode = merchantcode,
@@ -51,8 +42,6 @@ namespace PELNODEX.Repository.Repositories
         }
         public async Task<HttpResponseMessage> RBLAccountOpening(int userid, int tenantd, string merchantcode,string _endPointName, CancellationToken cancellationToken)
         {
-            _endpoint = _apiLink + _endPointName;
-
             var payload = new
             {
                 merchantcode = merchantcode,               
@@ -66,8 +55,6 @@ namespace PELNODEX.Repository.Repositories
         }
         public async Task<HttpResponseMessage> CreditCardOpening(int userid, int tenantd, string refid, string merchantcode, string _endPointName, CancellationToken cancellationToken)
         {
-            _endpoint = _apiLink + _endPointName;
-
             var payload = new
             {
                 refid = refid,

@@ -18,8 +18,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _apiLink;
         private readonly string _saveTxnSP;
         private string _endPointName;
-        private string _endpoint;
-        private readonly ILogger _logger;
         private TransactionEnums _txnType;
         public BusBookingRepository(IConfiguration configuration, IDatabaseConnection databaseConnection) :
             base(databaseConnection)

@@ -19,7 +19,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _apiLink;
         private readonly string _saveTxnSP;
         private string? _endPointName;
-        private string? _endpoint;
         private TransactionEnums _txnType;
         private readonly ILogger<CreditCardRepository> _logger; // Declare the _logger field
         public  CreditCardRepository(IConfiguration configuration, IDatabaseConnection databaseConnection, ILogger<CreditCardRepository> logger) 

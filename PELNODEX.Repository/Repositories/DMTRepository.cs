@@ -13,7 +13,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _insertAPILogSP;
         private readonly string _apiLink;
         private string _endPointName;
-        private string _endpoint;
 
         public DMTRepository(IConfiguration configuration, IDatabaseConnection databaseConnection) : base(databaseConnection)
         {

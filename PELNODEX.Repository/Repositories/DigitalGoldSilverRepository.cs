@@ -17,7 +17,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _apiLink;
         private readonly string _saveTxnSP;
         private string _endPointName;
-        private string _endpoint;
         private TransactionEnums _txnType;
 
         public DigitalGoldSilverRepository(IConfiguration configuration, IDatabaseConnection databaseConnection) : base(databaseConnection)

@@ -13,7 +13,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _insertAPILogSP;
         private readonly string _apiLink;
         private string _endPointName;
-        private string _endpoint;
         private readonly ILogger<FinoMATMRepository> _logger;
         public FinoMATMRepository(IConfiguration configuration, IDatabaseConnection databaseConnection, ILogger<FinoMATMRepository> logger) : base(databaseConnection)
         {

@@ -21,16 +21,12 @@ namespace PELNODEX.Repository.Repositories
         private readonly ILogger<InsurancePremiumRepository> _logger;
         private  readonly string _insertAPILogSP;
         private  readonly string _apiLink;
-        private readonly string _saveTxnSP;
         private string _endPointName;
-        private string _endpoint;
-        private TransactionEnums _txnType;
         public InsurancePremiumRepository(IConfiguration configuration, IDatabaseConnection databaseConnection, ILogger<InsurancePremiumRepository> logger) : base(databaseConnection)
         {
             _dbConnection = databaseConnection;            
             _apiLink = configuration["ThirdPartyEndpoints:APILink"]!;
             _insertAPILogSP = configuration["StoredProcedures:InsertAPILog"]!;
-            _saveTxnSP= configuration["StoredProcedures:SaveTransaction"]!;
             _logger = logger;
         }
 

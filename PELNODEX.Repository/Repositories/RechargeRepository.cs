@@ -15,23 +15,18 @@ namespace PELNODEX.Repository.Repositories
         private readonly IDatabaseConnection _dbConnection;
         private readonly ITransactionRepository _txnRepository;
         private readonly string _insertAPILogSP;
-        private readonly string _saveTxnSP;
         private  readonly string _apiLink;
         private string _endPointName;
-        private string _endpoint;
-        private TransactionEnums _txnType;
         public RechargeRepository(IConfiguration configuration, ITransactionRepository txnRepository, IDatabaseConnection databaseConnection) : base(databaseConnection)
         {
             _dbConnection = databaseConnection;
             _txnRepository = txnRepository;            
             _apiLink = configuration["ThirdPartyEndpoints:APILink"]!;
             _insertAPILogSP = configuration["StoredProcedures:InsertAPILog"]!;
-            _saveTxnSP = configuration["StoredProcedures:SaveTransaction"]!;
         }
         public async Task<OperatorEntities> OperatorList(int userId, int tenantId, CancellationToken cancellationToken)
         {
             _endPointName = "recharge/recharge/getoperator";
-            _endpoint = _apiLink + _endPointName;
             var payload = new { };
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
@@ -50,7 +45,6 @@ namespace PELNODEX.Repository.Repositories
                 referenceid = referenceid
             };
             _endPointName = "recharge/recharge/dorecharge";
-            _endpoint = _apiLink + _endPointName;
             var body = JsonSerializer.Serialize(payload);
             return await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
         }
@@ -61,7 +55,6 @@ namespace PELNODEX.Repository.Repositories
                 referenceid= referenceid
             };
             _endPointName = "recharge/recharge/status";
-            _endpoint = _apiLink + _endPointName;
             var requestBody = JsonSerializer.Serialize(payload);
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();

@@ -15,7 +15,6 @@ namespace PELNODEX.Repository.Repositories
     public class TransactionRepository : BaseRepository, ITransactionRepository
     {
         private readonly IDatabaseConnection _dbConnection;
-        private readonly IDatabaseConnection _db;
         private readonly IWalletRepository _walletRepository;
         private readonly string _getTxnSP;
         public TransactionRepository(IDatabaseConnection dbConnection, IConfiguration configuration, IWalletRepository walletRepository) : base(dbConnection)

@@ -18,7 +18,6 @@ namespace PELNODEX.Repository.Repositories
         private readonly string _getUserDetailSP;
         private readonly string _getUserOutletSP;
         private readonly string _updateUserDetailSP;
-        private readonly string _addUserInfoSP;
         private readonly string _getUserService;
 
         public UserRepository(
@@ -30,7 +29,6 @@ namespace PELNODEX.Repository.Repositories
             _getUserDetailSP = configuration["StoredProcedures:GetUserDetail"];
             _getUserOutletSP = configuration["StoredProcedures:GetUserOutlet"];
             _updateUserDetailSP = configuration["StoredProcedures:UpdateUserDetail"];
-            _addUserInfoSP = configuration["StoredProcedures:sp_AddOrUpdateUser"];
             _getUserService = configuration["StoredProcedures:GetUserService"];
         }
 

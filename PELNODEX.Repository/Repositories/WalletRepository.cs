@@ -36,7 +36,6 @@ public class WalletRepository : BaseRepository, IWalletRepository
     /// again when logging, so this instance field carries the path across the awaits in between.
     /// </summary>
     private string _endPointName;
-    private string _endpoint;
     public WalletRepository(IConfiguration configuration, IDatabaseConnection databaseConnection) : base(databaseConnection)
     {
         _dbConnection = databaseConnection;
@@ -295,7 +294,6 @@ public class WalletRepository : BaseRepository, IWalletRepository
     {
         _endPointName = "balance/balance/cashbalance";
 
-        _endpoint = _apiLink + _endPointName;
         // The empty anonymous object means the call carries no fields, and it is logged as {}.
         var payload = new { };
 
@@ -325,8 +323,6 @@ public class WalletRepository : BaseRepository, IWalletRepository
         };
 
         _endPointName = "balance/balance/mainbalance";
-
-        _endpoint = _apiLink + _endPointName;
 
         var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
         var responseBody = await response.Content.ReadAsStringAsync();
