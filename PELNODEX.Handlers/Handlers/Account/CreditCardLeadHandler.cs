@@ -59,8 +59,7 @@ namespace PELNODEX.Handlers.Handlers.Account
                 var refId = TxnIdGenerator.GenerateTxnId(request.UserId, _txnType);
 
 
-                var apiLogid = await _txnRepository.AddApiLogAsync(request.TenantId,_txnType.ToString(), JsonSerializer.Serialize(request), "lead/creditcard/get_utm", request.UserId.ToString());
-                apiLogId = apiLogid;
+                apiLogId = await _txnRepository.AddApiLogAsync(request.TenantId,_txnType.ToString(), JsonSerializer.Serialize(request), "lead/creditcard/get_utm", request.UserId.ToString());
                    
                 await _accountRepository.InsertLeadGenTxnAsync(request.UserId,request.TenantId,merchantCode,"CC UTM",_txnType.ToString(), _txnType, status, apiLogId);
 

@@ -59,8 +59,7 @@ namespace PELNODEX.Handlers.Handlers.Account
                 string requestBody = JsonSerializer.Serialize(requestObject);
 
                 var apiRequest = JsonSerializer.Serialize(request);
-                var apiLogid = await _txnRepository.AddApiLogAsync(request.TenantId, _txnType.ToString(), apiRequest, "rbl/Utm/initiate", request.UserId.ToString());
-                apiLogId = apiLogid;
+                apiLogId = await _txnRepository.AddApiLogAsync(request.TenantId, _txnType.ToString(), apiRequest, "rbl/Utm/initiate", request.UserId.ToString());
 
                
                 await _accountRepository.InsertLeadGenTxnAsync(request.UserId,request.TenantId,merchantCode,"RBL Acc", _txnType.ToString(), _txnType, status, apiLogId);

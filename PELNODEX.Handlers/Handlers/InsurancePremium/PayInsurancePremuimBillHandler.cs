@@ -68,10 +68,9 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
             try {
                 
         
-                var apilogId = await _txnRepository.AddApiLogAsync(request.tenantId, _txnType.ToString(),
+                apiLogId = await _txnRepository.AddApiLogAsync(request.tenantId, _txnType.ToString(),
                  JsonSerializer.Serialize(request),
                   "bill-payment/bill/paylicbill",request.userId.ToString());
-                apiLogId = apilogId;
                 await _insurancePremiumRepository.InsertInsurancePaymentAsync(request, _txnType, apiLogId, txnId);
 
                 await _txnRepository.UpdateUserWalletAsync(request.userId, request.amount, "DEBIT", txnId, "InsurancePayment Initiated", "Initiated", request.userId.ToString());
