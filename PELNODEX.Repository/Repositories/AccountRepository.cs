@@ -49,7 +49,6 @@ namespace PELNODEX.Repository.Repositories
             };
 
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            var responseBody = await response.Content.ReadAsStringAsync();
 
             return response ;
         }

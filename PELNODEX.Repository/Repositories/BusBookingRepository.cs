@@ -33,7 +33,6 @@ namespace PELNODEX.Repository.Repositories
             {
             };
             _endPointName = "bus/ticket/source";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -49,7 +48,6 @@ namespace PELNODEX.Repository.Repositories
                 date_of_journey = date_of_journey,
             };
             _endPointName = "bus/ticket/availabletrips";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -63,7 +61,6 @@ namespace PELNODEX.Repository.Repositories
                 trip_id = trip_id,
             };
             _endPointName = "bus/ticket/tripdetails";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -77,7 +74,6 @@ namespace PELNODEX.Repository.Repositories
                 ref_id = ref_id,
             };
             _endPointName = "bus/ticket/check_booked_ticket";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -102,7 +98,6 @@ namespace PELNODEX.Repository.Repositories
         }
         public async Task<StatesEntities> GetStatesDataAsync(CancellationToken cancellationToken)
         {
-            var payload = new { };
             var response = new StatesEntities();
             using var connection = _dbConnection.CreateConnection();
             string StoredProceduresName = "SP_GetStatesData";
@@ -124,7 +119,6 @@ namespace PELNODEX.Repository.Repositories
                 ref_id = ref_id,
             };
             _endPointName = "bus/ticket/get_cancellation_data";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -143,7 +137,6 @@ namespace PELNODEX.Repository.Repositories
                 passenger_email = bookBusTicketEntities.passenger_email,
             };
             _endPointName = "bus/ticket/bookticket";
-            string apiName = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             string requestBody = JsonSerializer.Serialize(Payload);
@@ -187,7 +180,6 @@ namespace PELNODEX.Repository.Repositories
 
             var Payload = blockBusTicket;
             _endPointName = "bus/ticket/blockticket";
-            string apiName = _apiLink + _endPointName;
 
             var response = await ThirdParty.ThirdPartyResponse(Payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();

@@ -19,7 +19,6 @@ namespace PELNODEX.Repository.Repositories
         }
         public async Task<bool> SendEmailAsync(string fromName, string toEmail, string subject, string body)
         {
-            EmailResponse response = new EmailResponse();
             try
             {
                 var email = new MimeMessage();
@@ -44,15 +43,11 @@ namespace PELNODEX.Repository.Repositories
                     await smtpClient.AuthenticateAsync(smtpUsername, smtpPassword);
                     await smtpClient.SendAsync(email);
                     await smtpClient.DisconnectAsync(true);
-                    response.IsSuccess = true;
-                    response.Message = "Email sent successfully";
                     return true;
                 }
             }
             catch (Exception)
             {
-                response.IsSuccess = false;
-                response.Message = "Failed to send email.";
                 return false;
             }
         }

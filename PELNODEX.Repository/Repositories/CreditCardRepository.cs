@@ -175,13 +175,10 @@ namespace PELNODEX.Repository.Repositories
                 }
             };
             _endPointName = "lead/generation/credit_card";
-            // Create the final URL by appending the _endPointName to _apiLink
-            var APIName = _apiLink + _endPointName;
             _txnType = TransactionEnums.CREDIT_CARD_LEAD;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var tokenRequestEntities = JsonConvert.DeserializeObject<CCLeadGenerationEntities>(apiResponse);
-            var requestBody = JsonSerializer.Serialize(payload);
             return response;
         }
         //**********************************************************************************//
@@ -209,13 +206,10 @@ namespace PELNODEX.Repository.Repositories
                 }
             };
             _endPointName = "lead/generation/personal_loan";
-            // Create the final URL by appending the _endPointName to _apiLink
-            var APIName = _apiLink + _endPointName;
             _txnType = TransactionEnums.PERSONAL_LOAN_LEAD;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var apiResponse = await response.Content.ReadAsStringAsync();
             var tokenRequestEntities = JsonConvert.DeserializeObject<PLLeadGenerationEntities>(apiResponse);
-            var requestBody = JsonSerializer.Serialize(payload);
             return response;
         }
         //**********************************************************************************//

@@ -40,7 +40,6 @@ namespace PELNODEX.Repository.Repositories
                 mode = insuranceBillDetailsRequest.mode
             };
             _endPointName = "bill-payment/bill/fetchlicbill";
-            var endpoint = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             var getInsuranceBillResponse= JsonConvert.DeserializeObject<InsuranceBillDetailsEntities>(responseBody);
@@ -78,11 +77,9 @@ namespace PELNODEX.Repository.Repositories
 
             };
             _endPointName = "bill-payment/bill/paylicbill";
-            var endpoint = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             var payInsuranceBillResponse = JsonConvert.DeserializeObject<PayInsuranceBillEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload);
             return response;
         }
         public async Task<InsurancePremiumStatusEntities> InsurancePremiumStatusAsync(GetInsurancePremiumStatusRequest insurancePremiumStatusRequest, CancellationToken cancellationToken)
@@ -92,7 +89,6 @@ namespace PELNODEX.Repository.Repositories
                 referenceid = insurancePremiumStatusRequest.referenceid,
             };
             _endPointName = "bill-payment/bill/licstatus";
-            var endpoint = _apiLink + _endPointName;
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
             var responseBody = await response.Content.ReadAsStringAsync();
             var insurancePremiumStatusEntities = JsonConvert.DeserializeObject<InsurancePremiumStatusEntities>(responseBody);

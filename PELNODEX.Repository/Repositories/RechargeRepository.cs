@@ -45,7 +45,6 @@ namespace PELNODEX.Repository.Repositories
                 referenceid = referenceid
             };
             _endPointName = "recharge/recharge/dorecharge";
-            var body = JsonSerializer.Serialize(payload);
             return await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
         }
         public async Task<string> StatusEnquiry(int userId,int tenantId, string referenceid,CancellationToken cancellationToken)
