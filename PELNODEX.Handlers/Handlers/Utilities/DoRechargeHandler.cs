@@ -81,8 +81,8 @@ namespace PELNODEX.Handlers.Handlers.Utilities
                 //Update Response in Api Log
                 recharge = await rechargeResponse.Content.ReadAsStringAsync();
                 responseCode = (int)(rechargeResponse.StatusCode);
-                status = (bool)(rechargeResponse.IsSuccessStatusCode) ? "Success" : "Failed";
-                rechargeStatus = (bool)(rechargeResponse.IsSuccessStatusCode) ? "Recharge Success" : "Recharge Failed";
+                status = rechargeResponse.IsSuccessStatusCode ? "Success" : "Failed";
+                rechargeStatus = rechargeResponse.IsSuccessStatusCode ? "Recharge Success" : "Recharge Failed";
                 rechargeResponseResult = JsonSerializer.Deserialize<RechargeResponse>(recharge);
                 await _txnRepository.UpdateApiLogStatusAsync(apiLogId,requestBody,recharge,rechargeStatus,status,responseCode,request.userId.ToString());
                 // Update Recharge Transaction
