@@ -13,6 +13,6 @@ namespace PELNODEX.Repository.Interfaces
         Task UpdateApiLogStatusAsync(int logId, string thirdPartyrequest, string thirdPartyResponse, string response, string status, int responseCode, string modifiedBy);
         Task UpdateUserWalletAsync(int userId, decimal amount, string txnType, string txnId, string purpose, string status, string createdBy);
         Task SyncCompanyWalletAsync(decimal amount, string txnType, string refId, string purpose, string createdBy);
-        Task<int> SaveTransactionAsync(int userid, int tenantd, int transactionId, Shared.TransactionEnums _txnType, int apiLogId, string refId, string canumber, decimal amount, string status);
+        Task<int> SaveTransactionAsync(int userid, int tenantId, int transactionId, Shared.TransactionEnums txnType, int apiLogId, string refId, string canumber, decimal amount, string status);
     }
 }

@@ -24,7 +24,7 @@ namespace PELNODEX.Repository.Repositories
         }
 
        
-        public async Task<HttpResponseMessage> IndusIndAccountOpening(int userid, int tenantd, string merchantcode, string type, string _endPointName, CancellationToken cancellationToken)
+        public async Task<HttpResponseMessage> IndusIndAccountOpening(int userid, int tenantId, string merchantcode, string type, string endPointName, CancellationToken cancellationToken)
         {
             var payload = new
             {
@@ -33,14 +33,14 @@ namespace PELNODEX.Repository.Repositories
 
             };
 
-            var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            var response = await ThirdParty.ThirdPartyResponse(payload, endPointName, cancellationToken, _apiLink);
            var responseBody = await response.Content.ReadAsStringAsync();
 
             var apiResponse = JsonSerializer.Deserialize<HttpResponseMessage>(responseBody);
 
             return response;
         }
-        public async Task<HttpResponseMessage> RBLAccountOpening(int userid, int tenantd, string merchantcode,string _endPointName, CancellationToken cancellationToken)
+        public async Task<HttpResponseMessage> RBLAccountOpening(int userid, int tenantId, string merchantcode,string endPointName, CancellationToken cancellationToken)
         {
             var payload = new
             {
@@ -48,11 +48,11 @@ namespace PELNODEX.Repository.Repositories
 
             };
 
-            var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            var response = await ThirdParty.ThirdPartyResponse(payload, endPointName, cancellationToken, _apiLink);
 
             return response ;
         }
-        public async Task<HttpResponseMessage> CreditCardOpening(int userid, int tenantd, string refid, string merchantcode, string _endPointName, CancellationToken cancellationToken)
+        public async Task<HttpResponseMessage> CreditCardOpening(int userid, int tenantId, string refid, string merchantcode, string endPointName, CancellationToken cancellationToken)
         {
             var payload = new
             {
@@ -61,7 +61,7 @@ namespace PELNODEX.Repository.Repositories
 
             };
 
-            var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            var response = await ThirdParty.ThirdPartyResponse(payload, endPointName, cancellationToken, _apiLink);
             return response;
         }
 

@@ -45,55 +45,55 @@ namespace PELNODEX.Repository.Repositories
 
         }
 
-        public static async Task<int> SaveTransactionLogAsync(int userid, int tenantd, TransactionEnums _txnType, string refId, string _endPointName, string APIName, string canumber, decimal amount, string requestBody, string responseBody, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection _dbConnection, string _insertAPILogSP, string _saveTxnSP)
+        public static async Task<int> SaveTransactionLogAsync(int userid, int tenantId, TransactionEnums txnType, string refId, string endPointName, string apiName, string canumber, decimal amount, string requestBody, string responseBody, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection dbConnection, string insertAPILogSP, string saveTxnSP)
         {
             int apiLogId = await SaveAPILog.SaveLog(new Entities.SaveAPILogEntities
             {
-                TenantID = tenantd,
-                Endpoint = _endPointName,
-                APIName = APIName,
+                TenantID = tenantId,
+                Endpoint = endPointName,
+                APIName = apiName,
                 Request = requestBody,
                 Response = responseBody,
                 ResponseCode = (int)response.StatusCode,
                 Status = response.IsSuccessStatusCode ? "Success" : "Failed",
                 CreatedBy = userid.ToString(),
-            }, _dbConnection, _insertAPILogSP, cancellationToken);
+            }, dbConnection, insertAPILogSP, cancellationToken);
 
 
             return await SaveTransactions.SaveTransaction(new SaveTransactionEntities
             {
-                TenantId = tenantd,
+                TenantId = tenantId,
                 UserId = userid,
-                TransactionType = _txnType,
+                TransactionType = txnType,
                 ApiLogId = apiLogId,
                 ReferenceId = refId,
                 canumber = canumber,
                 Amount = amount,
                 Status = response.IsSuccessStatusCode ? "Success" : "Failed",
                 CreatedBy = userid
-            }, _saveTxnSP, cancellationToken, _dbConnection);
+            }, saveTxnSP, cancellationToken, dbConnection);
         }
 
 
-        public static async Task<int> SaveTransactionAsync(int userid, int tenantd, TransactionEnums _txnType, int apiLogId, string refId, string canumber, decimal amount, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection _dbConnection, string _saveTxnSP)
+        public static async Task<int> SaveTransactionAsync(int userid, int tenantId, TransactionEnums txnType, int apiLogId, string refId, string canumber, decimal amount, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection dbConnection, string saveTxnSP)
         {
 
 
             return await SaveTransactions.SaveTransaction(new SaveTransactionEntities
             {
-                TenantId = tenantd,
+                TenantId = tenantId,
                 UserId = userid,
-                TransactionType = _txnType,
+                TransactionType = txnType,
                 ApiLogId = apiLogId,
                 ReferenceId = refId,
                 canumber = canumber,
                 Amount = amount,
                 Status = response.IsSuccessStatusCode ? "Success" : "Failed",
                 CreatedBy = userid
-            }, _saveTxnSP, cancellationToken, _dbConnection);
+            }, saveTxnSP, cancellationToken, dbConnection);
         }
 
-        public static async Task<int> SaveRechargeTxnAsync(int userid, int tenantd, string canumber, decimal amount, string operatorId, string refId, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection _dbConnection, string _saveTxnSP)
+        public static async Task<int> SaveRechargeTxnAsync(int userid, int tenantId, string canumber, decimal amount, string operatorId, string refId, HttpResponseMessage response, CancellationToken cancellationToken, IDatabaseConnection dbConnection, string saveTxnSP)
         {
 
 
@@ -108,29 +108,29 @@ namespace PELNODEX.Repository.Repositories
                 Status = response.IsSuccessStatusCode ? "Success" : "Failed",
                 Message = ""
 
-            }, _saveTxnSP, cancellationToken, _dbConnection);
+            }, saveTxnSP, cancellationToken, dbConnection);
         }
 
-        public static async Task<int> SaveLogAsync(int tenantId, string _endPointName, string APIName, string requestBody, string responseBody, HttpResponseMessage response, int userid, CancellationToken cancellationToken, IDatabaseConnection _dbConnection, string _insertAPILogSP)
+        public static async Task<int> SaveLogAsync(int tenantId, string endPointName, string apiName, string requestBody, string responseBody, HttpResponseMessage response, int userid, CancellationToken cancellationToken, IDatabaseConnection dbConnection, string insertAPILogSP)
         {
-            int LogID = 0;
-            var parameters1 = new DynamicParameters();
-            parameters1.Add("@TenantID", tenantId);
-            parameters1.Add("@APIName", APIName);
-            parameters1.Add("@Request", requestBody);
-            parameters1.Add("@Response", responseBody);
-            parameters1.Add("@Endpoint", _endPointName);
-            parameters1.Add("@ResponseCode", response.StatusCode);
-            parameters1.Add("@Status", response.IsSuccessStatusCode ? "Success" : "Failed");
-            parameters1.Add("@CreatedBy", userid);
+            int logId = 0;
+            var parameters = new DynamicParameters();
+            parameters.Add("@TenantID", tenantId);
+            parameters.Add("@APIName", apiName);
+            parameters.Add("@Request", requestBody);
+            parameters.Add("@Response", responseBody);
+            parameters.Add("@Endpoint", endPointName);
+            parameters.Add("@ResponseCode", response.StatusCode);
+            parameters.Add("@Status", response.IsSuccessStatusCode ? "Success" : "Failed");
+            parameters.Add("@CreatedBy", userid);
 
 
-            using (var connection = _dbConnection.CreateConnection())
+            using (var connection = dbConnection.CreateConnection())
             {
-                LogID = await connection.ExecuteScalarAsync<int>(_insertAPILogSP, parameters1, commandType: CommandType.StoredProcedure);
+                logId = await connection.ExecuteScalarAsync<int>(insertAPILogSP, parameters, commandType: CommandType.StoredProcedure);
 
             }
-            return LogID;
+            return logId;
         }
 
 
