@@ -18,11 +18,11 @@ namespace PELNODEX.Handlers.Handlers.User {
             _mapper = mapper;
         }
         public async Task<IEnumerable<UserOutletResponse>> Handle(GetUserOutletRequest request, CancellationToken cancellationToken) {
-            var user = await _userRepository.GetUserOutletsAsync(
+            var outlets = await _userRepository.GetUserOutletsAsync(
             request.TenantId,
             request.UserId,
             cancellationToken);
-            return _mapper.Map<IEnumerable<UserOutletResponse>>(user);
+            return _mapper.Map<IEnumerable<UserOutletResponse>>(outlets);
         }
     }
 }

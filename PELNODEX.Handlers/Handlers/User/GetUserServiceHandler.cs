@@ -17,8 +17,8 @@ namespace PELNODEX.Handlers.Handlers.User {
             _mapper = mapper;
         }
         public async Task<IEnumerable<string>> Handle(GetListRequest request, CancellationToken cancellationToken) {
-            var service = await _userRepository.GetUserServicesAsync(request.UserId, request.TenantId,cancellationToken);
-            return service;
+            var services = await _userRepository.GetUserServicesAsync(request.UserId, request.TenantId,cancellationToken);
+            return services;
         }
     }
 }

@@ -16,7 +16,7 @@ namespace PELNODEX.Handlers.Handlers.User {
             _mapper = mapper;
         }
         public async Task<string> Handle(UpdateUserDetailsRequest request, CancellationToken cancellationToken) {
-            var Useridetails = new UpdateUserDetailEntity {
+            var userDetails = new UpdateUserDetailEntity {
                 UserID = request.UserID,
                 FirstName = request.FirstName,
                 LastName = request.LastName,
@@ -32,7 +32,7 @@ namespace PELNODEX.Handlers.Handlers.User {
                 LastModifiedBy = "",
                 LastModifiedDate = DateTime.Now,
             };
-            var result = await _userRepository.UpdateUserDetailsAsync(Useridetails, cancellationToken);
+            var result = await _userRepository.UpdateUserDetailsAsync(userDetails, cancellationToken);
             return result;
         }
     }
