@@ -19,11 +19,11 @@ namespace PELNODEX.Repository.Interfaces
         Task<UserProfileEntities> GetUserProfileAsync(int TenantId,int UserId, CancellationToken cancellationToken);
         Task<AddUserInfoEntity?> AddUserInfoAsync(AddUserInfoRequest addUserInfoRequest,CancellationToken cancellationToken);
         Task<IEnumerable<UserTransactionDetailsEntity>> GetUserTransactionDetailsAsync(int TenantId, int UserId, CancellationToken cancellationToken);
-        Task<List<DistrictEntities>> GetDistrictAsync(int state,CancellationToken cancellationToken);
+        Task<List<DistrictEntities>> GetDistrictAsync(int stateId,CancellationToken cancellationToken);
         Task<List<StateEntities>> GetStatesAsync(CancellationToken cancellationToken);
         Task<List<DistributorEntities>> GetDistributorAsync(CancellationToken cancellationToken);
         Task<List<string>> GetUserServicesAsync(int tenantId, int userId, CancellationToken cancellationToken);
         Task<List<UserListEntities>> GetUserListAsync(int TenantId, CancellationToken cancellationToken);
-        Task<List<GetUserServiceCountsEntities>> GetUserServiceCountsAsync(int TenantId, CancellationToken cancellationToken);
+        Task<List<GetUserServiceCountsEntities>> GetUserServiceCountsAsync(int userId, CancellationToken cancellationToken);
     }
 }

@@ -15,10 +15,10 @@ namespace PELNODEX.Repository.Repositories
         public async Task LogRechargeCallback(RechargeCallbackRequest request)
         {
             using var connection = _dbConnection.CreateConnection();
-            string StoreProcedure = @"INSERT INTO RechargeCallbackLog 
+            string sql = @"INSERT INTO RechargeCallbackLog 
                     (EventType, Operator, CANumber, Amount, AckNo, ReferenceId, Status, OperatorId, Message)
                     VALUES (@Event, @Operator, @CANumber, @Amount, @AckNo, @ReferenceId, @Status, @OperatorId, @Message)";
-            await connection.ExecuteAsync(StoreProcedure,
+            await connection.ExecuteAsync(sql,
                 new
                 {
                     Event = request.Event,
@@ -36,14 +36,14 @@ namespace PELNODEX.Repository.Repositories
         public async Task UpdateRechargeStatus(RechargeCallbackRequest request)
         {
             using var connection = _dbConnection.CreateConnection();
-            string StoreProcedure = @"UPDATE RechargeTransaction
+            string sql = @"UPDATE RechargeTransaction
                     SET Status = @Status, 
                         AckNo = @AckNo, 
                         OperatorId = @OperatorId, 
                         Message = @Message, 
                         UpdatedOn = GETDATE()
                     WHERE ReferenceId = @ReferenceId";
-            await connection.ExecuteAsync(StoreProcedure,
+            await connection.ExecuteAsync(sql,
                 new
                 {
                     Status = request.Param.Status == "1" ? "Success" : "Failed",

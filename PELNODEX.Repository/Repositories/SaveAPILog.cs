@@ -11,11 +11,11 @@ namespace PELNODEX.Repository.Repositories
 {
     public static class SaveAPILog
     {
-        public static async Task<int> SaveLog(SaveAPILogEntities saveAPILogEntities, IDatabaseConnection dbConnection, string _spAPILog, CancellationToken cancellationToken)
+        public static async Task<int> SaveLog(SaveAPILogEntities saveAPILogEntities, IDatabaseConnection dbConnection, string spAPILog, CancellationToken cancellationToken)
         {
             using var connection = dbConnection.CreateConnection();
                        
-            return await connection.ExecuteScalarAsync<int>(_spAPILog, new
+            return await connection.ExecuteScalarAsync<int>(spAPILog, new
                 {
                     saveAPILogEntities.TenantID,
                     saveAPILogEntities.APIName,

@@ -8,10 +8,10 @@ namespace PELNODEX.Repository.Repositories
 {
     public static class SaveTransactions
     {
-        public static async Task<int> SaveTransaction(SaveTransactionEntities saveTransactionEntities, string _spTransaction, CancellationToken cancellationToken, IDatabaseConnection dbConnection)
+        public static async Task<int> SaveTransaction(SaveTransactionEntities saveTransactionEntities, string spTransaction, CancellationToken cancellationToken, IDatabaseConnection dbConnection)
         {
             using var connection = dbConnection.CreateConnection();                      
-             return await connection.ExecuteAsync(_spTransaction, new
+             return await connection.ExecuteAsync(spTransaction, new
                 {
                     saveTransactionEntities.TenantId,
                     saveTransactionEntities.UserId,
@@ -24,10 +24,10 @@ namespace PELNODEX.Repository.Repositories
                     saveTransactionEntities.CreatedBy
                 }, commandType: System.Data.CommandType.StoredProcedure);
         }
-        public static async Task<int> SaveRechargeTransaction(RechargeParam rechargeParam, string _spTransaction, CancellationToken cancellationToken, IDatabaseConnection dbConnection)
+        public static async Task<int> SaveRechargeTransaction(RechargeParam rechargeParam, string spTransaction, CancellationToken cancellationToken, IDatabaseConnection dbConnection)
         {
             using var connection = dbConnection.CreateConnection();
-            return await connection.ExecuteAsync(_spTransaction, new
+            return await connection.ExecuteAsync(spTransaction, new
                 {
                     rechargeParam.Operatorid,
                     rechargeParam.Canumber,
