@@ -25,7 +25,7 @@ namespace PELNODEX.Handlers.Handlers.CCPaymentPayBill
             _icreditCardRepository = icreditCardRepository;
             _mapper = mapper;
             _txnRepository = transactionRepository;
-            _logger = logger; ;
+            _logger = logger;
         }
 
         public async Task<CCPaymentPayBillResponse> Handle(CCPaymentPayBillRequest request, CancellationToken cancellationToken)

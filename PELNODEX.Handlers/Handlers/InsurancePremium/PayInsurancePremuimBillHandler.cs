@@ -26,7 +26,7 @@ namespace PELNODEX.Handlers.Handlers.InsurancePremium {
             _mapper = mapper;
             _txnRepository = txnRepository;
             _commissionRepository = commissionRepository;
-            _logger= logger; ;
+            _logger= logger;
         }
 
         public async Task<PayInsuranceBillResponse> Handle(PayInsuranceBillRequest request,CancellationToken cancellationToken) {
