@@ -77,7 +77,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentPayBillEntities = JsonConvert.DeserializeObject<CCPaymentPayBillEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload with { card_number = ThirdParty.MaskCardNumber(payload.card_number), otp = (string)null });
+            var requestBody = JsonSerializer.Serialize(payload with { card_number = ThirdParty.MaskCardNumber(payload.card_number), otp = null });
 
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPaymentPayBillRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentPayBillRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
@@ -143,7 +143,7 @@ namespace PELNODEX.Repository.Repositories
             var response = await ThirdParty.ThirdPartyResponse(payload, _endPointName!, cancellationToken, _apiLink!);
             var responseBody = await response.Content.ReadAsStringAsync();
             var ccPaymentClaimRefundEntities = JsonConvert.DeserializeObject<CCPaymentClaimRefundEntities>(responseBody);
-            var requestBody = JsonSerializer.Serialize(payload with { otp = (string)null });
+            var requestBody = JsonSerializer.Serialize(payload with { otp = null });
             // Call the API log saving method.
             await ThirdParty.SaveLogAsync(ccPaymentClaimRefundRequest.tenantId, _endPointName!, _apiLink!, requestBody, responseBody, response, ccPaymentClaimRefundRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
             // Call the save transaction method.
