@@ -47,7 +47,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerGetprofileEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerGetprofileEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -55,7 +55,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerGetprofileRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerCreateEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerCreateEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -104,7 +104,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerCreateRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerBalanceGetEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerBalanceGetEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -134,7 +134,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerBalanceGetRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerActivationEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerActivationEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -164,7 +164,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerActivationRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerDeactivationEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerDeactivationEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -194,7 +194,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerDeactivationRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerUpdateProfileEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<DGSCustomerUpdateProfileEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -246,7 +246,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, dgsCustomerUpdateProfileRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
         #endregion DGS Customer
 
@@ -274,7 +274,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverGetQuotationEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverGetQuotationEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -282,7 +282,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, buyGoldSilverGetQuotationRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace PELNODEX.Repository.Repositories
             var httpResponse = await ThirdParty.ThirdPartyResponse(requestBody, _endPointName, cancellationToken, _apiLink);
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverValidateQuoteEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverValidateQuoteEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -313,7 +313,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, buyGoldSilverValidateQuoteRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace PELNODEX.Repository.Repositories
             var httpResponse = await ThirdParty.ThirdPartyResponse(requestBody, _endPointName, cancellationToken, _apiLink);
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverSendOTPEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverSendOTPEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -345,7 +345,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, buyGoldSilverSendOTPRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace PELNODEX.Repository.Repositories
             var httpResponse = await ThirdParty.ThirdPartyResponse(requestBody, _endPointName, cancellationToken, _apiLink);
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverBuyExecuteEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverBuyExecuteEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -379,7 +379,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, buyGoldSilverBuyExecuteRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -402,7 +402,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverTransactionStatusEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<BuyGoldSilverTransactionStatusEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -410,7 +410,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, buyGoldSilverTransactionStatusRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<SellGoldSilverSellQuotationEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<SellGoldSilverSellQuotationEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -451,7 +451,7 @@ namespace PELNODEX.Repository.Repositories
             sellGoldSilverSellQuotationRequest.amount, requestBodyString, responseBody, httpResponse,
             cancellationToken, _dbConnection, _insertAPILogSP, _saveTxnSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<SellGoldSilverSellExecuteEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<SellGoldSilverSellExecuteEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -486,7 +486,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, sellGoldSilverSellExecuteRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
         #endregion DGS Trade
 
@@ -510,7 +510,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverAddressListingEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverAddressListingEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -518,7 +518,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, addrGoldSilverAddressListingRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverAddAddressEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverAddAddressEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -558,7 +558,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, addrGoldSilverAddAddressRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -590,7 +590,7 @@ namespace PELNODEX.Repository.Repositories
             var httpResponse = await ThirdParty.ThirdPartyResponse(requestBody, _endPointName, cancellationToken, _apiLink);
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverUpdateAddressEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverUpdateAddressEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -598,7 +598,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, addrGoldSilverUpdateAddressRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
 
         /// <summary>
@@ -620,7 +620,7 @@ namespace PELNODEX.Repository.Repositories
 
             var responseBody = await httpResponse.Content.ReadAsStringAsync();
 
-            var reports = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverDeleteAddressEntities>(responseBody);
+            var result = Newtonsoft.Json.JsonConvert.DeserializeObject<GoldSilverDeleteAddressEntities>(responseBody);
 
             var requestBodyString = JsonSerializer.Serialize(requestBody);
 
@@ -628,7 +628,7 @@ namespace PELNODEX.Repository.Repositories
             requestBodyString, responseBody, httpResponse, addrGoldSilverDeleteAddressRequest.userId, cancellationToken,
             _dbConnection, _insertAPILogSP);
 
-            return reports;
+            return result;
         }
         #endregion Gold Silver Address
     }
