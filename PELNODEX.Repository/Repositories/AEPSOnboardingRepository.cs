@@ -38,12 +38,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "onboard/onboardnew/getonboardurl";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            OnboardingWebEntities _onboardingWebEntities = JsonConvert.DeserializeObject<OnboardingWebEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(onboardingWebRequest.tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, onboardingWebRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _onboardingWebEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            OnboardingWebEntities onboardingWebEntities = JsonConvert.DeserializeObject<OnboardingWebEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(onboardingWebRequest.tenantId, _endPointName, _apiLink, requestBody, responseBody, response, onboardingWebRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return onboardingWebEntities;
         }
 
         public async Task<OnboardCheckStatusEntities> GetOnboardCheckStatusAsync(OnboardCheckStatusRequest onboardCheckStatusRequest, CancellationToken cancellationToken)
@@ -57,12 +57,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "onboard/onboard/getonboardstatus";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            OnboardCheckStatusEntities _onboardCheckStatusEntities = JsonConvert.DeserializeObject<OnboardCheckStatusEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(onboardCheckStatusRequest.tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, onboardCheckStatusRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _onboardCheckStatusEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            OnboardCheckStatusEntities onboardCheckStatusEntities = JsonConvert.DeserializeObject<OnboardCheckStatusEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(onboardCheckStatusRequest.tenantId, _endPointName, _apiLink, requestBody, responseBody, response, onboardCheckStatusRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return onboardCheckStatusEntities;
         }
 
         public async Task<OnboardingMerchantActivationEntities> GetOnboardMerchantActivationAsync(OnboardingMerchantActivationRequest onboardMerchantActivationRequest, CancellationToken cancellationToken)
@@ -78,12 +78,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "onboard/onboard/merchant_activation";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            OnboardingMerchantActivationEntities _onboardMerchantActivationEntities = JsonConvert.DeserializeObject<OnboardingMerchantActivationEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(onboardMerchantActivationRequest.tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, onboardMerchantActivationRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return  _onboardMerchantActivationEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            OnboardingMerchantActivationEntities onboardMerchantActivationEntities = JsonConvert.DeserializeObject<OnboardingMerchantActivationEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(onboardMerchantActivationRequest.tenantId, _endPointName, _apiLink, requestBody, responseBody, response, onboardMerchantActivationRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return  onboardMerchantActivationEntities;
         }
     }
 }

@@ -36,12 +36,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/kyc/Twofactorkyc/registration";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2RegistrationEntities _aepsBank2RegistrationEntities = JsonConvert.DeserializeObject<AEPSBank2RegistrationEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2RegistrationEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2RegistrationEntities aepsBank2RegistrationEntities = JsonConvert.DeserializeObject<AEPSBank2RegistrationEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2RegistrationEntities;
         }
 
         public async Task<AEPSBank2AuthenticationEntities> GetAEPSBank2AuthenticationAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
@@ -52,12 +52,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/kyc/Twofactorkyc/authentication";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2AuthenticationEntities _aepsBank2AuthenticationEntities = JsonConvert.DeserializeObject<AEPSBank2AuthenticationEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2AuthenticationEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2AuthenticationEntities aepsBank2AuthenticationEntities = JsonConvert.DeserializeObject<AEPSBank2AuthenticationEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2AuthenticationEntities;
         }
 
         public async Task<AEPSBank2EnquiryEntities> GetAEPSBank2EnquiryAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
@@ -68,12 +68,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/balanceenquiry/index";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2EnquiryEntities _aepsBank2EnquiryEntities = JsonConvert.DeserializeObject<AEPSBank2EnquiryEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2EnquiryEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2EnquiryEntities aepsBank2EnquiryEntities = JsonConvert.DeserializeObject<AEPSBank2EnquiryEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2EnquiryEntities;
         }
 
         public async Task<AEPSBank2WihdrawwithAuthencityEntities> GetAEPSBank2WihdrawwithAuthencityAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
@@ -84,12 +84,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/authcashwithdraw/index";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2WihdrawwithAuthencityEntities _aepsBank2WihdrawwithAuthencityEntities = JsonConvert.DeserializeObject<AEPSBank2WihdrawwithAuthencityEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2WihdrawwithAuthencityEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2WihdrawwithAuthencityEntities aepsBank2WihdrawwithAuthencityEntities = JsonConvert.DeserializeObject<AEPSBank2WihdrawwithAuthencityEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2WihdrawwithAuthencityEntities;
         }
 
         public async Task<AEPSBank2MinistatementEntities> GetAEPSBank2MinistatementAsync(int tenantId, int userId, string body, CancellationToken cancellationToken)
@@ -100,12 +100,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/ministatement/index";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2MinistatementEntities _aepsBank2MinistatementEntities = JsonConvert.DeserializeObject<AEPSBank2MinistatementEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2MinistatementEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2MinistatementEntities aepsBank2MinistatementEntities = JsonConvert.DeserializeObject<AEPSBank2MinistatementEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2MinistatementEntities;
         }
 
         public async Task<string> AEPSBank2BankList(int userId, int tenantId, CancellationToken cancellationToken)
@@ -135,12 +135,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "aeps/aepsquery/query";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2CashWithdrawstatusEntities _aepsBank2CashWithdrawstatusEntities = JsonConvert.DeserializeObject<AEPSBank2CashWithdrawstatusEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2CashWithdrawstatusEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2CashWithdrawstatusEntities aepsBank2CashWithdrawstatusEntities = JsonConvert.DeserializeObject<AEPSBank2CashWithdrawstatusEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(tenantId, _endPointName, _apiLink, requestBody, responseBody, response, userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2CashWithdrawstatusEntities;
         }
 
         public async Task<AEPSBank2MerchantLocationUpdateEntities> GetAEPSBank2MerchantLocationUpdateAsync(AEPSBank2MerchantLocationUpdateRequest aepsBank2MerchantLocationUpdateRequest, CancellationToken cancellationToken)
@@ -157,12 +157,12 @@ namespace PELNODEX.Repository.Repositories
             };
 
             _endPointName = "onboard/onboard/update_location";
-            HttpResponseMessage _response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
-            string _responseBody = await _response.Content.ReadAsStringAsync();
-            AEPSBank2MerchantLocationUpdateEntities _aepsBank2MerchantLocationUpdateEntities = JsonConvert.DeserializeObject<AEPSBank2MerchantLocationUpdateEntities>(_responseBody);
-            string _requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
-            await ThirdParty.SaveLogAsync(aepsBank2MerchantLocationUpdateRequest.tenantId, _endPointName, _apiLink, _requestBody, _responseBody, _response, aepsBank2MerchantLocationUpdateRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
-            return _aepsBank2MerchantLocationUpdateEntities;
+            HttpResponseMessage response = await ThirdParty.ThirdPartyResponse(payload, _endPointName, cancellationToken, _apiLink);
+            string responseBody = await response.Content.ReadAsStringAsync();
+            AEPSBank2MerchantLocationUpdateEntities aepsBank2MerchantLocationUpdateEntities = JsonConvert.DeserializeObject<AEPSBank2MerchantLocationUpdateEntities>(responseBody);
+            string requestBody = System.Text.Json.JsonSerializer.Serialize(payload);
+            await ThirdParty.SaveLogAsync(aepsBank2MerchantLocationUpdateRequest.tenantId, _endPointName, _apiLink, requestBody, responseBody, response, aepsBank2MerchantLocationUpdateRequest.userId, cancellationToken, _dbConnection, _insertAPILogSP);
+            return aepsBank2MerchantLocationUpdateEntities;
         }
     }
 }
