@@ -8,7 +8,7 @@ namespace PELNODEX.Application.Handlers
 {
     public static class Dependencies
     {
-        public static void Dependency(this IServiceCollection services)
+        public static void AddApplication(this IServiceCollection services)
         {
             services.AddMediatR(cfg => cfg.RegisterServicesFromAssembly(typeof(Dependencies).Assembly));
         }
